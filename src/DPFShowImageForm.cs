@@ -213,7 +213,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             return null;
         }
         // Only 4-byte-per-pixel frames can be masked. Any other format returns null, and the
-        // caller then builds its mask from that null.
+        // caller then leaves the frame drawn with nothing made transparent.
         if ((Image.GetPixelFormatSize(frame.PixelFormat) / 8) != 4)
         {
             return null;
@@ -285,6 +285,10 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.DrawImage(frame, 0, 0, target.Width, target.Height);
             Bitmap bitmap3 = this.CreateFrameMask(frame);
+            if (bitmap3 == null)
+            {
+                return target;
+            }
             // Scaling the mask to the target size can blend white and black into grey at the
             // edges. Those grey pixels are not pure black, so they are cleared as well.
             Bitmap bitmap = new Bitmap(bitmap3, target.Width, target.Height);

@@ -36,7 +36,7 @@ public partial class ãâ : Form {
   private ToolStripMenuItem listMenuItem;
   private ToolStripMenuItem detailsMenuItem;
   private ToolStripMenuItem thumbnailsMenuItem;
-  private ìü imageForm;
+  private DPFShowImageForm imageForm;
   private ListViewItem currentItem;
   private ToolStrip mainToolStrip;
   private ListView fileListView;
@@ -158,11 +158,11 @@ public partial class ãâ : Form {
     try {
       Bitmap source = new Bitmap(fileName);
       // The thumbnail is fitted into a square whose side is the image list height.
-      Size s = ìï.è(new Size(thumbnailImageList.ImageSize.Height, thumbnailImageList.ImageSize.Height), source);
+      Size s = ImageLayout.FitSize(new Size(thumbnailImageList.ImageSize.Height, thumbnailImageList.ImageSize.Height), source);
       Bitmap thumbnail = new Bitmap(s.Width, s.Height);
       Graphics graphics = Graphics.FromImage(thumbnail);
       graphics.Clear(Color.Transparent);
-      Rectangle bounds = ìï.ì();
+      Rectangle bounds = ImageLayout.GetImageRectangle();
       graphics.DrawImage(source, bounds);
       source.Dispose();
       graphics.Dispose();
@@ -180,6 +180,14 @@ public partial class ãâ : Form {
     try {
       â();
       items = new ArrayList();
+      sizeStep = 32;
+      highlightForeColor = SystemColors.HighlightText;
+      highlightBackColor = SystemColors.Highlight;
+      productKey = Encoding.ASCII.GetBytes("PRODUCT_KEY_PLACEHOLDER");
+      // The popup is shown at once, so its Form_Load has run before the first picture.
+      imageForm = new DPFShowImageForm();
+      imageForm.Show();
+      FillSizeComboBox();
       initialized = true;
     } finally {
       if (!initialized) {
@@ -192,6 +200,11 @@ public partial class ãâ : Form {
   private void OnRetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e) {
     // The list runs in virtual mode, so every row is built on demand from the items array.
     e.Item = ì(e.ItemIndex);
+  }
+
+  // Get the list item at the given index.
+  private ListViewItem ì(int index) {
+    return (ListViewItem) items[index];
   }
 
   // Event handler for SearchForVirtualItem event.
@@ -252,7 +265,7 @@ public partial class ãâ : Form {
   // Fill the size list with every step that fits on the screen.
   private void FillSizeComboBox() {
     sizeComboBox.Items.Clear();
-    Rectangle workingArea = imageForm.ü().WorkingArea;
+    Rectangle workingArea = imageForm.DisplayScreen.WorkingArea;
     // The list holds every multiple of sizeStep up to half the screen height. For example, with a
     // step of 32 and a working height of 1040, it runs 32, 64, ... up to 512.
     for (int size = sizeStep; size <= workingArea.Height / 2; size += sizeStep) {
@@ -303,14 +316,14 @@ public partial class ãâ : Form {
       // already collected are kept.
       try
       {
-        string extensions = ìû.ì().ToUpperInvariant();
+        string extensions = DPFCore.Config.GetImageSpec().ToUpperInvariant();
 
         // Get all files
         foreach(string file in Directory.GetFiles(folder)) 
         {
           string extension = Path.GetExtension(file);
           // An extension is accepted when it appears anywhere in the upper-cased list string
-          // returned by ìû.ì().
+          // returned by DPFCore.Config.GetImageSpec().
           if (!extensions.Contains(extension.ToUpperInvariant()))  
           {
             continue;
@@ -341,8 +354,8 @@ public partial class ãâ : Form {
     }
 
     // Add these items only if ListView1
-    // has not been initialized yet.
-    if (currentItem == null) {
+    // has not been initialized yet and a valid file was added.
+    if (currentItem == null && items.Count != 0) {
       // Set the default item (the first one added).
       currentItem = GetItem(0);
 
@@ -368,6 +381,160 @@ public partial class ãâ : Form {
       fileListView.VirtualListSize = items.Count;
       fileListView.Refresh();
     }
+
+    // Make the missing thumbnails in the background.
+    if (!thumbnailWorker.IsBusy) {
+      thumbnailWorker.RunWorkerAsync(items.Clone());
+    }
+  }
+
+  // Add valid filenames to the array.
+  private void ò(string fileName) {
+    // The extension must match a whole "*.EXT;" entry of the decoder list.
+    string pattern = "*" + Path.GetExtension(fileName).ToUpperInvariant() + ";";
+    if (File.Exists(fileName) && DPFCore.Config.GetImageSpec().ToUpperInvariant().Contains(pattern)) {
+      ListViewItem item = new ListViewItem(Path.GetFullPath(fileName));
+      // A new picture is shown for one minute.
+      item.SubItems.Add(TimeSpan.FromMinutes(1).ToString());
+      items.Add(item);
+      fileListView.VirtualListSize = items.Count;
+    }
+  }
+
+  // Make the supplied item the current one and show its image.
+  private ListViewItem ú(ListViewItem item) {
+    ResetItemColors(currentItem);
+    currentItem = item;
+    item.ForeColor = highlightForeColor;
+    item.BackColor = highlightBackColor;
+
+    // The popup copies the image, so the loaded one is disposed at once.
+    try {
+      Bitmap bitmap = new Bitmap(item.Text);
+      imageForm.ShowImage(bitmap, userName, registrationCode);
+      bitmap.Dispose();
+    } catch (Exception) {
+      // A file that no longer loads shows nothing new.
+    }
+
+    // The timer runs with the interval of this item, and only while the show runs with more than one image.
+    TimeSpan interval = TimeSpan.Parse(item.SubItems[infoColumnHeader.Index].Text);
+    slideTimer.Stop();
+    slideTimer.Interval = (int) interval.TotalMilliseconds;
+    slideTimer.Tag = (long) interval.TotalSeconds;
+    slideTimer.Enabled = isPlaying && items.Count > 1;
+
+    UpdateStatus(item);
+    UpdateButtons();
+    fileListView.Refresh();
+    return item;
+  }
+
+  // Update the form's caption and user.
+  private void ââ() {
+    Text = "Desktop Picture Frame - " + items.Count + " pictures - " + userName;
+  }
+
+  // Event handler for the next command and the slide timer.
+  private void OnNextClick(object sender, EventArgs e) {
+    // After the last item the show starts again with the first.
+    if (items.Count != 0) {
+      currentItem = GetItem((items.IndexOf(currentItem) + 1) % items.Count);
+    }
+  }
+
+  // Event handler for the remove command.
+  private void OnRemoveClick(object sender, EventArgs e) {
+    // Gather the selected items first, because removing changes the indices.
+    ArrayList removed = new ArrayList();
+    foreach (int index in fileListView.SelectedIndices) {
+      removed.Add(items[index]);
+    }
+
+    // When the current item goes, the next one that stays takes over.
+    ListViewItem next = null;
+    if (removed.Contains(currentItem)) {
+      int current = items.IndexOf(currentItem);
+      for (int s = 1; s < items.Count && next == null; s++) {
+        next = (ListViewItem) items[(current + s) % items.Count];
+        if (removed.Contains(next)) {
+          next = null;
+        }
+      }
+    }
+
+    fileListView.SelectedIndices.Clear();
+    foreach (ListViewItem item in removed) {
+      items.Remove(item);
+    }
+    fileListView.VirtualListSize = items.Count;
+
+    if (items.Count == 0) {
+      // Nothing is left to show.
+      slideTimer.Stop();
+      isPlaying = false;
+      currentItem = null;
+      imageForm.FadeOut();
+      UpdateStatus(null);
+    } else if (next != null) {
+      currentItem = ú(next);
+    }
+    UpdateButtons();
+    ââ();
+    fileListView.Refresh();
+  }
+
+  // The interval box of the toolbar or of the list menu.
+  private ToolStripComboBox GetIntervalBox(object sender) {
+    return (sender == listContextMenu) ? contextComboBox : intervalComboBox;
+  }
+
+  // Start each interval box empty.
+  private void OnIntervalDropDownOpening(object sender, EventArgs e) {
+    ToolStripComboBox comboBox = GetIntervalBox(sender);
+    comboBox.Text = "";
+    comboBox.BackColor = SystemColors.Window;
+  }
+
+  // Show whether the user has entered a valid interval.
+  private void OnIntervalTextChanged(object sender, EventArgs e) {
+    ToolStripComboBox comboBox = (ToolStripComboBox) sender;
+    TimeSpan interval;
+    // An interval is valid from one second up to the longest the timer can run.
+    if (TimeSpan.TryParse(comboBox.Text, out interval) && interval.TotalSeconds >= 1 && interval.TotalMilliseconds <= int.MaxValue) {
+      comboBox.BackColor = SystemColors.Window;
+    } else {
+      comboBox.BackColor = Color.Red;
+    }
+  }
+
+  // Apply a valid interval to the selected items when its drop down or menu closes.
+  private void OnIntervalDropDownClosed(object sender, EventArgs e) {
+    ToolStripComboBox comboBox = GetIntervalBox(sender);
+    if (comboBox.BackColor != Color.Red && comboBox.Text.Length != 0) {
+      string interval = TimeSpan.Parse(comboBox.Text).ToString();
+      foreach (int index in fileListView.SelectedIndices) {
+        ((ListViewItem) items[index]).SubItems[infoColumnHeader.Index].Text = interval;
+      }
+      fileListView.Refresh();
+    }
+    comboBox.BackColor = SystemColors.Window;
+  }
+
+  // Make the missing thumbnails of the handed items.
+  private void OnThumbnailWorkerDoWork(object sender, DoWorkEventArgs e) {
+    ArrayList done = new ArrayList();
+    foreach (ListViewItem item in (ArrayList) e.Argument) {
+      // When cancelled, the items done so far are returned.
+      if (thumbnailWorker.CancellationPending) {
+        break;
+      }
+      if (item.Tag == null) {
+        item.Tag = CreateThumbnail(item.Text);
+      }
+      done.Add(item);
+    }
+    e.Result = done;
   }
 
   // Get the ListViewItem at the given index.
@@ -523,8 +690,8 @@ public partial class ãâ : Form {
     ToolStripMenuItem s = (ToolStripMenuItem) sender;
 
     modeSplitButton.Image = s.Image;
-    // The Tag of each mode item holds the ãì value that is passed on.
-    imageForm.ñ((ãì) s.Tag);
+    // The Tag of each mode item holds the ScreenCorner value that is passed on.
+    imageForm.Corner = (ScreenCorner) s.Tag;
   }
 
   private void OnSizeDropDownOpening(object sender, EventArgs e) {
@@ -538,7 +705,7 @@ public partial class ãâ : Form {
     Color window = SystemColors.Window;
     sizeComboBox.BackColor = window;
 
-    Rectangle workingArea = imageForm.ü().WorkingArea;
+    Rectangle workingArea = imageForm.DisplayScreen.WorkingArea;
 
     // Validate the content of the maximum width field.
     try {
@@ -570,7 +737,7 @@ public partial class ãâ : Form {
         Size size = new Size(Convert.ToInt32(sizeComboBox.Text),
                             Convert.ToInt32(sizeComboBox.Text));
                             
-        imageForm.ú(size);
+        imageForm.SetMaximumSize(size);
         Color window = SystemColors.Window;
         sizeComboBox.BackColor = window;
       } catch (Exception) {
@@ -604,20 +771,20 @@ public partial class ãâ : Form {
     // Check whether the user has chosen to increase
     // or decrease the image size.
     if ((ToolStripMenuItem)sender == increaseSizeMenuItem) {
-      imageForm.ú(new Size(imageForm.MaximumSize.Width + sizeStep,
+      imageForm.SetMaximumSize(new Size(imageForm.MaximumSize.Width + sizeStep,
                               imageForm.MaximumSize.Height + sizeStep));
     }
 
     if ((ToolStripMenuItem)sender == decreaseSizeMenuItem) {
-      imageForm.ú(new Size(imageForm.MaximumSize.Width - sizeStep,
+      imageForm.SetMaximumSize(new Size(imageForm.MaximumSize.Width - sizeStep,
                               imageForm.MaximumSize.Height - sizeStep));
     }
     
     // Make sure no images are set too large to be displayed.
-    Rectangle workingArea = imageForm.ü().WorkingArea;
+    Rectangle workingArea = imageForm.DisplayScreen.WorkingArea;
     // The size is clamped to half the working area height, still square.
     if (imageForm.MaximumSize.Height > workingArea.Height / 2) {
-      imageForm.ú(new Size(workingArea.Height / 2, workingArea.Height / 2));
+      imageForm.SetMaximumSize(new Size(workingArea.Height / 2, workingArea.Height / 2));
     }
 
     // Check if menu items need to be disabled.
@@ -667,7 +834,7 @@ public partial class ãâ : Form {
   } // ToolStripSplitButton_Displaying
 
   private void OnAboutClick(object sender, EventArgs e) {
-    ìç dialog = new ìç();
+    DPFCore.DPFAboutForm dialog = new DPFCore.DPFAboutForm();
 
     dialog.ShowDialog();
     dialog.Dispose();
@@ -745,8 +912,8 @@ public partial class ãâ : Form {
   }
 
   private void OnWatermarkTick(object sender, EventArgs e) {
-    ìü form = imageForm;
-    if (form.âò()) {
+    DPFShowImageForm form = imageForm;
+    if (form.HasImage) {
       // The text is drawn straight onto the window rather than into the image. The next repaint of
       // the window removes it until the timer fires again.
       Graphics graphics = form.CreateGraphics();
@@ -801,8 +968,8 @@ public partial class ãâ : Form {
   }
 
   private void OnTrialWatermarkTick(object sender, EventArgs e) {
-    ìü form = imageForm;
-    if (form.âò()) {
+    DPFShowImageForm form = imageForm;
+    if (form.HasImage) {
       Graphics graphics = form.CreateGraphics();
       Rectangle bounds = imageForm.ClientRectangle;
       Font font = new Font(FontFamily.GenericSansSerif, (float)(Convert.ToDouble(bounds.Width) / 6d), FontStyle.Bold);
@@ -916,8 +1083,8 @@ public partial class ãâ : Form {
     // Showing the information is only possible when the
     // list is not empty and a current item exists.
     if (items.Count != 0 && currentItem != null) {
-      Color s = imageForm.ìâ();
-      ãè dialog = new ãè(imageForm.âô(), userName, imageForm.ìè(), currentItem.Text, registrationCode, imageForm.ìò(), s, imageForm.ìì(), imageForm.ìã(), imageForm.ìý());
+      Color s = imageForm.CurrentBackColor;
+      ãè dialog = new ãè(imageForm.CurrentImage, userName, imageForm.CurrentFrame, currentItem.Text, registrationCode, imageForm.CurrentFramePath, s, imageForm.CurrentImageScale, imageForm.CurrentImageOffsetX, imageForm.CurrentImageOffsetY);
       dialog.ShowDialog();
       dialog.Dispose();
     }
@@ -987,6 +1154,20 @@ public partial class ãâ : Form {
          // The thumbnail is drawn at full size, 1 px inside the icon bounds.
          e.Graphics.DrawImageUnscaled((Bitmap)item.Tag, bounds.X + 1, bounds.Y + 1);
       }
+    }
+  }
+
+  // Release what the form owns.
+  private void è() {
+    // A running thumbnail worker stops at its next item.
+    if (thumbnailWorker != null && thumbnailWorker.IsBusy) {
+      thumbnailWorker.CancelAsync();
+    }
+    if (components != null) {
+      components.Dispose();
+    }
+    if (imageForm != null) {
+      imageForm.Dispose();
     }
   }
 

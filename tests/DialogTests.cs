@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class DialogTests {
+
+  // Answers the registration dialog with the given name and code.
+  static void Register(ãâ window, string name, string code, bool ok) {
+    UI.OnDialog<ìô>(dialog => {
+      UI.Get<TextBox>(dialog, "userNameTextBox").Text = name;
+      UI.Get<TextBox>(dialog, "codeTextBox").Text = code;
+      UI.Get<Button>(dialog, ok ? "okButton" : "cancelButton").PerformClick();
+    });
+    UI.Get<ToolStripButton>(window, "toolButton2").PerformClick();
+  }
+
+  // The text of the info dialog, or null when none opens.
+  static string Info(ãâ window) {
+    string text = null;
+    using (UI.OnDialog<ãè>(dialog => {
+      text = UI.Get<Label>(dialog, "infoLabel").Text;
+      UI.Get<Button>(dialog, "okButton").PerformClick();
+    })) {
+      UI.Get<ToolStripButton>(window, "toolButton1").PerformClick();
+    }
+    return text;
+  }
+
+  [Fact]
+  public void RegistrationTakesNameAndCodeOnOkOnly() {
+    using (ãâ window = UI.Start()) {
+      string folder = UI.Folder();
+      // The licence check runs first; it stays in force.
+      Assert.True(UI.Until(() => !UI.Get<Timer>(window, "licenseCheckTimer").Enabled));
+      UI.Open(window, UI.Picture(folder, "a.png", 40, 20, Color.Red));
+      UI.Open(window, UI.Picture(folder, "b.png", 40, 20, Color.Red));
+
+      Register(window, "Ada", "CODE-1", true);
+      Register(window, "Bob", "CODE-2", false);
+      Assert.Equal("Ada", UI.Get<string>(window, "userName"));
+      Assert.Equal("CODE-1", UI.Get<string>(window, "registrationCode"));
+
+      UI.Select(window, 1);
+      UI.Key(window, Keys.F5);
+      DPFShowImageForm popup = UI.Popup(window);
+      Assert.Equal("Ada", UI.Get<string>(popup, "userName"));
+      Assert.Equal("CODE-1", UI.Get<string>(popup, "licenseKey"));
+      string info = Info(window);
+      Assert.Contains("Ada", info);
+      Assert.Contains("CODE-1", info);
+    }
+  }
+
+  [Fact]
+  public void InfoNamesTheShownPictureAndFrameValues() {
+    using (ãâ window = UI.Start()) {
+      Assert.Null(Info(window));
+
+      string folder = UI.Folder();
+      DPFShowImageForm popup = UI.Popup(window);
+      string frame = UI.Picture(folder, "frame.png", 40, 20, Color.Blue);
+      popup.LandscapeFramePath = frame;
+      popup.LandscapeImageScale = 80;
+      popup.LandscapeImageOffsetX = 3;
+      popup.LandscapeImageOffsetY = -4;
+      UI.Open(window, UI.Picture(folder, "first.png", 400, 200, Color.Red));
+      UI.Open(window, UI.Picture(folder, "second.png", 100, 50, Color.Red));
+      string info = Info(window);
+      Assert.Contains("first.png", info);
+      Assert.Contains("400 x 200", info);
+      Assert.Contains(frame, info);
+      Assert.Contains("80 %, offset 3, -4", info);
+
+      popup.LandscapeFramePath = "";
+      Assert.Contains("Frame: none", Info(window));
+    }
+  }
+}

@@ -181,8 +181,8 @@ public partial class ãâ : Form {
       â();
       items = new ArrayList();
       sizeStep = 32;
-      highlightForeColor = SystemColors.HighlightText;
-      highlightBackColor = SystemColors.Highlight;
+      highlightForeColor = Color.Black;
+      highlightBackColor = Color.LightSkyBlue;
       productKey = Encoding.ASCII.GetBytes("PRODUCT_KEY_PLACEHOLDER");
       // The popup is shown at once, so its Form_Load has run before the first picture.
       imageForm = new DPFShowImageForm();
@@ -417,7 +417,8 @@ public partial class ãâ : Form {
       // A file that no longer loads shows nothing new.
     }
 
-    // The timer runs with the interval of this item, and only while the show runs with more than one image.
+    // The timer takes the interval of this item. It runs only while the show runs with more than
+    // one image.
     TimeSpan interval = TimeSpan.Parse(item.SubItems[infoColumnHeader.Index].Text);
     slideTimer.Stop();
     slideTimer.Interval = (int) interval.TotalMilliseconds;

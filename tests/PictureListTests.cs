@@ -61,6 +61,7 @@ public class PictureListTests {
       UI.Picture(sub, "b.bmp", 10, 10, Color.Red);
       File.WriteAllText(Path.Combine(sub, "notes.txt"), "text");
       File.Copy(Path.Combine(folder, "a.png"), Path.Combine(sub, "PNG"));
+      File.Copy(Path.Combine(folder, "a.png"), Path.Combine(sub, "c.pn"));
       FolderBrowserDialog dialog = UI.Get<FolderBrowserDialog>(window, "folderBrowserDialog");
       dialog.SelectedPath = folder;
       UI.OnDialog<Form>(form => form.DialogResult = DialogResult.OK);

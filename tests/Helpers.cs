@@ -52,6 +52,16 @@ static class UI {
     return window;
   }
 
+  // A window with the given number of pictures, the first shown; picture i is 40 + i pixels wide.
+  public static ãâ WithPictures(int count) {
+    ãâ window = Start();
+    string folder = Folder();
+    for (int i = 0; i < count; i++) {
+      Open(window, Picture(folder, i + ".png", 40 + i, 20, Color.Red));
+    }
+    return window;
+  }
+
   public static DPFShowImageForm Popup(ãâ window) {
     return Get<DPFShowImageForm>(window, "imageForm");
   }

@@ -6,23 +6,9 @@ using Xunit;
 
 public class MainWindowTests {
 
-  static T Item<T>(ãâ window, string name) {
-    return UI.Get<T>(window, name);
-  }
-
-  // A window with three pictures, the first shown.
-  static ãâ WithPictures() {
-    ãâ window = UI.Start();
-    string folder = UI.Folder();
-    for (int i = 0; i < 3; i++) {
-      UI.Open(window, UI.Picture(folder, i + ".png", 40, 20, Color.Red));
-    }
-    return window;
-  }
-
   [Fact]
   public void KeyboardShortcutsReachTheirCommands() {
-    using (ãâ window = WithPictures()) {
+    using (ãâ window = UI.WithPictures(3)) {
       ListView list = UI.List(window);
       DPFShowImageForm popup = UI.Popup(window);
       UI.Select(window, 1);
@@ -40,8 +26,8 @@ public class MainWindowTests {
       Assert.Equal(new[] { 1, 2 }, list.SelectedIndices.Cast<int>().ToArray());
 
       UI.Key(window, Keys.T | Keys.Control);
-      Assert.True(UI.Until(() => Item<ToolStripSplitButton>(window, "intervalSplitButton").DropDown.Visible));
-      Item<ToolStripSplitButton>(window, "intervalSplitButton").DropDown.Close();
+      Assert.True(UI.Until(() => UI.Get<ToolStripSplitButton>(window, "intervalSplitButton").DropDown.Visible));
+      UI.Get<ToolStripSplitButton>(window, "intervalSplitButton").DropDown.Close();
 
       int size = popup.MaximumSize.Width;
       UI.Key(window, Keys.Subtract);
@@ -69,8 +55,8 @@ public class MainWindowTests {
   public void SizeBoxSetsTheMaximumSizeWithinItsBounds() {
     using (ãâ window = UI.Start()) {
       DPFShowImageForm popup = UI.Popup(window);
-      ToolStripSplitButton button = Item<ToolStripSplitButton>(window, "sizeSplitButton");
-      ToolStripComboBox box = Item<ToolStripComboBox>(window, "sizeComboBox");
+      ToolStripSplitButton button = UI.Get<ToolStripSplitButton>(window, "sizeSplitButton");
+      ToolStripComboBox box = UI.Get<ToolStripComboBox>(window, "sizeComboBox");
       int half = popup.DisplayScreen.WorkingArea.Height / 2;
       Func<string, Color> enter = text => {
         button.ShowDropDown();
@@ -88,8 +74,8 @@ public class MainWindowTests {
         Assert.Equal(SystemColors.Window, box.BackColor);
       }
 
-      ToolStripMenuItem increase = Item<ToolStripMenuItem>(window, "increaseSizeMenuItem");
-      ToolStripMenuItem decrease = Item<ToolStripMenuItem>(window, "decreaseSizeMenuItem");
+      ToolStripMenuItem increase = UI.Get<ToolStripMenuItem>(window, "increaseSizeMenuItem");
+      ToolStripMenuItem decrease = UI.Get<ToolStripMenuItem>(window, "decreaseSizeMenuItem");
       increase.PerformClick();
       Assert.Equal(96, popup.MaximumSize.Width);
       decrease.PerformClick();
@@ -106,12 +92,12 @@ public class MainWindowTests {
   public void CornerMenuMovesThePopup() {
     using (ãâ window = UI.Start()) {
       DPFShowImageForm popup = UI.Popup(window);
-      ToolStripMenuItem topLeft = Item<ToolStripMenuItem>(window, "modeMenuItem3");
+      ToolStripMenuItem topLeft = UI.Get<ToolStripMenuItem>(window, "modeMenuItem3");
       topLeft.PerformClick();
       Assert.Equal(ScreenCorner.TopLeft, popup.Corner);
       Assert.Equal(popup.DisplayScreen.Bounds.Location, popup.Location);
-      Assert.Same(topLeft.Image, Item<ToolStripSplitButton>(window, "modeSplitButton").Image);
-      Item<ToolStripMenuItem>(window, "modeMenuItem1").PerformClick();
+      Assert.Same(topLeft.Image, UI.Get<ToolStripSplitButton>(window, "modeSplitButton").Image);
+      UI.Get<ToolStripMenuItem>(window, "modeMenuItem1").PerformClick();
       Assert.Equal(popup.DisplayScreen.WorkingArea.Right, popup.Right);
     }
   }
@@ -119,8 +105,8 @@ public class MainWindowTests {
   [Fact]
   public void ViewsSwitch() {
     using (ãâ window = UI.Start()) {
-      ToolStripMenuItem details = Item<ToolStripMenuItem>(window, "detailsMenuItem");
-      ToolStripMenuItem thumbnails = Item<ToolStripMenuItem>(window, "thumbnailsMenuItem");
+      ToolStripMenuItem details = UI.Get<ToolStripMenuItem>(window, "detailsMenuItem");
+      ToolStripMenuItem thumbnails = UI.Get<ToolStripMenuItem>(window, "thumbnailsMenuItem");
       thumbnails.PerformClick();
       Assert.Equal(View.LargeIcon, UI.List(window).View);
       Assert.True(thumbnails.Checked && !details.Checked);
@@ -135,16 +121,16 @@ public class MainWindowTests {
     using (ãâ window = UI.Start()) {
       window.WindowState = FormWindowState.Minimized;
       UI.Pump(50);
-      Item<ToolStripMenuItem>(window, "trayMenuItem1").PerformClick();
+      UI.Get<ToolStripMenuItem>(window, "trayMenuItem1").PerformClick();
       Assert.Equal(FormWindowState.Normal, window.WindowState);
     }
   }
 
   [Fact]
   public void ListMenuEnablesWhatTheSelectionAllows() {
-    using (ãâ window = WithPictures()) {
-      ContextMenuStrip menu = Item<ContextMenuStrip>(window, "listContextMenu");
-      Func<string, bool> enabled = name => Item<ToolStripMenuItem>(window, name).Enabled;
+    using (ãâ window = UI.WithPictures(3)) {
+      ContextMenuStrip menu = UI.Get<ContextMenuStrip>(window, "listContextMenu");
+      Func<string, bool> enabled = name => UI.Get<ToolStripMenuItem>(window, name).Enabled;
       Action open = () => { menu.Show(UI.List(window), Point.Empty); menu.Close(); };
 
       open();

@@ -20,16 +20,6 @@ public class PictureListTests {
     return UI.Get<ToolStripStatusLabel>(window, label).Text;
   }
 
-  // A window with the given number of pictures, the first shown.
-  static ãâ WithPictures(int count) {
-    ãâ window = UI.Start();
-    string folder = UI.Folder();
-    for (int i = 0; i < count; i++) {
-      UI.Open(window, UI.Picture(folder, i + ".png", 40 + i, 20, Color.Red));
-    }
-    return window;
-  }
-
   static void Drop(ãâ window, params string[] paths) {
     DataObject data = new DataObject(DataFormats.FileDrop, paths);
     UI.Call(UI.List(window), "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
@@ -91,7 +81,7 @@ public class PictureListTests {
 
   [Fact]
   public void ShowRunsStepsWrapsAndStops() {
-    using (ãâ window = WithPictures(3)) {
+    using (ãâ window = UI.WithPictures(3)) {
       Timer timer = UI.Get<Timer>(window, "slideTimer");
       UI.Select(window, 1);
       UI.Get<ToolStripButton>(window, "showSelectedButton").PerformClick();
@@ -115,7 +105,7 @@ public class PictureListTests {
 
   [Fact]
   public void IntervalAppliesToTheSelectedPictures() {
-    using (ãâ window = WithPictures(3)) {
+    using (ãâ window = UI.WithPictures(3)) {
       ToolStripSplitButton button = UI.Get<ToolStripSplitButton>(window, "intervalSplitButton");
       ToolStripComboBox box = UI.Get<ToolStripComboBox>(window, "intervalComboBox");
       UI.Select(window, 0, 2);
@@ -147,7 +137,7 @@ public class PictureListTests {
 
   [Fact]
   public void RemoveShowsTheNextPictureThenNothing() {
-    using (ãâ window = WithPictures(3)) {
+    using (ãâ window = UI.WithPictures(3)) {
       object second = Items(window)[1];
       UI.Select(window, 0);
       UI.Get<ToolStripButton>(window, "removeButton").PerformClick();
@@ -168,7 +158,7 @@ public class PictureListTests {
 
   [Fact]
   public void SelectAllAndInvertSelection() {
-    using (ãâ window = WithPictures(3)) {
+    using (ãâ window = UI.WithPictures(3)) {
       ListView list = UI.List(window);
       UI.Get<ToolStripMenuItem>(window, "selectAllMenuItem").PerformClick();
       Assert.Equal(3, list.SelectedIndices.Count);

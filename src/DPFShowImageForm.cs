@@ -1016,6 +1016,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             // Setting Size inside Paint makes the form follow the image's aspect ratio within
             // MaximumSize. ResizeRedraw then triggers another paint if the size changes.
             this.Size = size;
+            this.Form_Reposition(this, null);
             Bitmap canvas = new Bitmap(base.ClientSize.Width, base.ClientSize.Height);
             Graphics graphics = Graphics.FromImage(canvas);
             graphics.SmoothingMode = SmoothingMode.AntiAlias;

@@ -71,6 +71,14 @@ public class PopupTests {
       Assert.Equal(new Point(area.Left, area.Bottom - 200), popup.Location);
       popup.Corner = ScreenCorner.BottomRight;
       Assert.Equal(new Point(area.Right - 50, area.Bottom - 200), popup.Location);
+
+      // A picture of another size keeps the popup in its corner.
+      ShowImage(popup, 400, 200, Color.Red);
+      UI.Pump(200);
+      Assert.Equal(new Rectangle(area.Right - 200, area.Bottom - 100, 200, 100), popup.Bounds);
+      ShowImage(popup, 200, 400, Color.Red);
+      UI.Pump(200);
+      Assert.Equal(new Rectangle(area.Right - 100, area.Bottom - 200, 100, 200), popup.Bounds);
     }
   }
 

@@ -39,6 +39,10 @@ public class PictureListTests {
       Assert.Contains("2 pictures", window.Text);
       Assert.Equal(new Size(400, 200), popup.CurrentImage.Size);
       Assert.Equal("00:01:00", Interval(window, 1));
+      // The last entry offers both cases, for dialogs that match case-sensitively.
+      string[] all = UI.Get<OpenFileDialog>(window, "openFileDialog").Filter.Split('|').Last().Split(';');
+      Assert.Contains("*.PNG", all);
+      Assert.Contains("*.png", all);
     }
   }
 

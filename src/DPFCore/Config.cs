@@ -14,15 +14,16 @@ namespace DPFCore
             {
                 image_spec += c.FilenameExtension + ";";
                 // Each decoder adds a "label|pattern" pair ending in "|", which the final pair
-                // completes.
-                image_spec_name += c.FormatDescription + " files (" + c.FilenameExtension + ")|" + c.FilenameExtension + "|";
+                // completes. The pattern lists the upper-case extensions, then the same in lower
+                // case, for file dialogs that match case-sensitively.
+                image_spec_name += c.FormatDescription + " files (" + c.FilenameExtension + ")|" + c.FilenameExtension + ";" + c.FilenameExtension.ToLowerInvariant() + "|";
             }
-            // Drops the trailing ";". With no decoders, Substring throws and the class fails to
-            // initialize.
-            image_spec_name += "All image files (" + image_spec.Substring(0, image_spec.Length - 1) + ")" + "|" + image_spec.Substring(0, image_spec.Length - 1);
+            // The label and the lower-case patterns drop the trailing ";". With no decoders,
+            // Substring throws and the class fails to initialize.
+            image_spec_name += "All image files (" + image_spec.Substring(0, image_spec.Length - 1) + ")" + "|" + image_spec + image_spec.Substring(0, image_spec.Length - 1).ToLowerInvariant();
         }
 
-        /// <returns>Return "Image files Name(extensions...)|extension...".</returns>
+        /// <returns>Return "Image files Name(EXTENSIONS...)|EXTENSIONS...;extensions...".</returns>
         public static string GetImageSpecName()
         {
             return image_spec_name;

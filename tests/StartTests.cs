@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,6 +33,18 @@ public class StartTests {
       UI.Get<ToolStripMenuItem>(window, "aboutMenuItem").PerformClick();
       Assert.NotNull(logo);
       Assert.True(about.IsDisposed);
+    }
+  }
+
+  [Fact]
+  public void HelpFileHoldsTheTopicsThatTheHelpCommandsOpen() {
+    using (ãâ window = UI.Start()) {
+      // The provider names a file in the start folder, which here is the test host's: the file is
+      // looked for in the build output instead. Its directory names each page by its path.
+      string name = Path.GetFileName(UI.Get<HelpProvider>(window, "helpProvider").HelpNamespace);
+      string help = Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)));
+      Assert.Contains("/Quickstart/build_list.html", help);
+      Assert.Contains("/How to/add_files.htm", help);
     }
   }
 }

@@ -85,6 +85,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             this.isReady = true;
             this.portraitFramePath = "";
             this.landscapeFramePath = "";
+            this.Form_Load(this, EventArgs.Empty);
             constructed = true;
         }
         finally
@@ -180,13 +181,13 @@ public class DPFShowImageForm : System.Windows.Forms.Form
         base.FormClosed += new FormClosedEventHandler(this.Form_FormClosed);
         this.Paint += new PaintEventHandler(this.Form_Paint);
         base.SizeChanged += new EventHandler(this.Form_Reposition);
-        base.Load += new EventHandler(this.Form_Load);
         base.MaximumSizeChanged += new EventHandler(this.Form_Reposition);
         this.ResumeLayout(false);
     }
 
     /// <summary>
-    /// The source is copied, so the caller may dispose its own bitmap afterwards. Opacity restarts
+    /// The source is copied, so the caller may dispose its own bitmap afterwards. The copy of the
+    /// previous image is disposed, so CurrentImage is valid until the next call. Opacity restarts
     /// at 0 so every image fades in from invisible.
     /// </summary>
     public void ShowImage(Bitmap source, string user, string key)
@@ -194,6 +195,10 @@ public class DPFShowImageForm : System.Windows.Forms.Form
         this.userName = user;
         this.licenseKey = key;
         this.fadingOut = false;
+        if (null != this.image)
+        {
+            this.image.Dispose();
+        }
         this.image = new Bitmap(source);
         this.Opacity = 0.0;
         this.Refresh();
@@ -449,18 +454,18 @@ public class DPFShowImageForm : System.Windows.Forms.Form
         switch (this.corner)
         {
             case ScreenCorner.BottomRight:
-                // The working area's size is added to the screen's origin to get its far edge on
-                // multi-monitor layouts. Example: X = 1920, width 1920, form 300 gives 3540.
-                this.Location = new Point(workingArea.Width + (bounds.X - size.Width), workingArea.Height + (bounds.Y - size.Height));
+                // The far edges are the working area's, so a taskbar at the top or left leaves no
+                // gap. Example: working area X = 1920, width 1920, form 300 gives 3540.
+                this.Location = new Point(workingArea.Right - size.Width, workingArea.Bottom - size.Height);
                 break;
             case ScreenCorner.TopRight:
-                this.Location = new Point(workingArea.Width + (bounds.X - size.Width), bounds.Y);
+                this.Location = new Point(workingArea.Right - size.Width, bounds.Y);
                 break;
             case ScreenCorner.TopLeft:
                 this.Location = new Point(bounds.X, bounds.Y);
                 break;
             case ScreenCorner.BottomLeft:
-                this.Location = new Point(bounds.X, workingArea.Height + (bounds.Y - size.Height));
+                this.Location = new Point(bounds.X, workingArea.Bottom - size.Height);
                 break;
         }
     }

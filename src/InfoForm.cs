@@ -14,7 +14,10 @@ public partial class ãè : Form
     public ãè(Bitmap image, string userName, Bitmap frame, string fileName, string code, string framePath, Color backColor, int scale, int offsetX, int offsetY)
     {
         InitializeComponent();
-        pictureBox.Image = image;
+        // A copy, because the popup disposes its image when the show moves on.
+        Bitmap copy = new Bitmap(image);
+        pictureBox.Image = copy;
+        Disposed += delegate { copy.Dispose(); };
         infoLabel.Text = "File: " + Path.GetFileName(fileName)
             + "\r\nSize: " + image.Width + " x " + image.Height + " pixels"
             + "\r\nUser name: " + userName

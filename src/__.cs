@@ -184,7 +184,7 @@ public partial class ãâ : Form {
       highlightForeColor = Color.Black;
       highlightBackColor = Color.LightSkyBlue;
       productKey = Encoding.ASCII.GetBytes("PRODUCT_KEY_PLACEHOLDER");
-      // The popup is shown at once, so its Form_Load has run before the first picture.
+      // The popup is shown at once, before the first picture.
       imageForm = new DPFShowImageForm();
       imageForm.Show();
       FillSizeComboBox();

@@ -74,6 +74,20 @@ public class DialogTests {
       Assert.Contains(frame, info);
       Assert.Contains("80 %, offset 3, -4", info);
 
+      // The dialog keeps its picture while the popup shows the next one.
+      Size kept = Size.Empty;
+      using (UI.OnDialog<ãè>(dialog => {
+        Image picture = UI.Get<PictureBox>(dialog, "pictureBox").Image;
+        popup.ShowImage(new Bitmap(10, 10), "", "");
+        try {
+          kept = picture.Size;
+        } catch (ArgumentException) {}
+        UI.Get<Button>(dialog, "okButton").PerformClick();
+      })) {
+        UI.Get<ToolStripButton>(window, "toolButton1").PerformClick();
+      }
+      Assert.Equal(new Size(400, 200), kept);
+
       popup.LandscapeFramePath = "";
       Assert.Contains("Frame: none", Info(window));
     }

@@ -57,8 +57,11 @@ public class PopupTests {
     using (DPFShowImageForm popup = Show()) {
       ShowImage(popup, 400, 200, Color.Red);
       Assert.Equal(new Size(300, 150), popup.Size);
+      Bitmap first = popup.CurrentImage;
       ShowImage(popup, 100, 400, Color.Red);
       Assert.Equal(new Size(75, 300), popup.Size);
+      // The copy of the picture before is released.
+      Assert.Throws<ArgumentException>(() => first.Width);
       popup.SetMaximumSize(new Size(200, 200));
       Assert.Equal(new Size(50, 200), popup.Size);
 
@@ -84,6 +87,15 @@ public class PopupTests {
 
   [Fact]
   public void FadesInAndOutWithDeferredSettings() {
+    // Settings made before the popup is shown stay.
+    using (DPFShowImageForm popup = new DPFShowImageForm()) {
+      popup.FadeInStep = 0.5;
+      popup.Corner = ScreenCorner.TopLeft;
+      popup.Show();
+      UI.Pump(50);
+      Assert.Equal(0.5, popup.FadeInStep);
+      Assert.Equal(ScreenCorner.TopLeft, popup.Corner);
+    }
     using (DPFShowImageForm popup = Show()) {
       ShowImage(popup, 40, 40, Color.Red);
       Assert.True(UI.Until(() => popup.Opacity > 0.1));

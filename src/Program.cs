@@ -6,6 +6,6 @@ static class Program {
   // Run the main window.
   [STAThread]
   static void Main() {
-    Application.Run(new ãâ());
+    Application.Run(new MainForm());
   }
 }

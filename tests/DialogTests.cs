@@ -8,7 +8,7 @@ using Xunit;
 public class DialogTests {
 
   // Answers the registration dialog with the given name and code.
-  static void Register(ãâ window, string name, string code, bool ok) {
+  static void Register(MainForm window, string name, string code, bool ok) {
     UI.OnDialog<ìô>(dialog => {
       UI.Get<TextBox>(dialog, "userNameTextBox").Text = name;
       UI.Get<TextBox>(dialog, "codeTextBox").Text = code;
@@ -18,7 +18,7 @@ public class DialogTests {
   }
 
   // The text of the info dialog, or null when none opens.
-  static string Info(ãâ window) {
+  static string Info(MainForm window) {
     string text = null;
     using (UI.OnDialog<ãè>(dialog => {
       text = UI.Get<Label>(dialog, "infoLabel").Text;
@@ -31,7 +31,7 @@ public class DialogTests {
 
   [Fact]
   public void RegistrationTakesNameAndCodeOnOkOnly() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       string folder = UI.Folder();
       // The licence check runs first; it stays in force.
       Assert.True(UI.Until(() => !UI.Get<Timer>(window, "licenseCheckTimer").Enabled));
@@ -56,7 +56,7 @@ public class DialogTests {
 
   [Fact]
   public void InfoNamesTheShownPictureAndFrameValues() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       Assert.Null(Info(window));
 
       string folder = UI.Folder();

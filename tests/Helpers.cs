@@ -45,16 +45,16 @@ static class UI {
   }
 
   // The main window as Main starts it.
-  public static ãâ Start() {
-    ãâ window = new ãâ();
+  public static MainForm Start() {
+    MainForm window = new MainForm();
     window.Show();
     Pump(50);
     return window;
   }
 
   // A window with the given number of pictures, the first shown; picture i is 40 + i pixels wide.
-  public static ãâ WithPictures(int count) {
-    ãâ window = Start();
+  public static MainForm WithPictures(int count) {
+    MainForm window = Start();
     string folder = Folder();
     for (int i = 0; i < count; i++) {
       Open(window, Picture(folder, i + ".png", 40 + i, 20, Color.Red));
@@ -62,15 +62,15 @@ static class UI {
     return window;
   }
 
-  public static DPFShowImageForm Popup(ãâ window) {
+  public static DPFShowImageForm Popup(MainForm window) {
     return Get<DPFShowImageForm>(window, "imageForm");
   }
 
-  public static ListView List(ãâ window) {
+  public static ListView List(MainForm window) {
     return Get<ListView>(window, "fileListView");
   }
 
-  public static ListViewItem Current(ãâ window) {
+  public static ListViewItem Current(MainForm window) {
     return Get<ListViewItem>(window, "currentItem");
   }
 
@@ -93,14 +93,14 @@ static class UI {
   }
 
   // Adds files as the Open dialog's OK button does.
-  public static void Open(ãâ window, string file) {
+  public static void Open(MainForm window, string file) {
     OpenFileDialog dialog = Get<OpenFileDialog>(window, "openFileDialog");
     dialog.FileName = file;
     Call(dialog, "OnFileOk", new System.ComponentModel.CancelEventArgs());
   }
 
   // Selects exactly the given rows.
-  public static void Select(ãâ window, params int[] rows) {
+  public static void Select(MainForm window, params int[] rows) {
     ListView list = List(window);
     list.SelectedIndices.Clear();
     foreach (int row in rows) {

@@ -8,7 +8,7 @@ public class MainWindowTests {
 
   [Fact]
   public void KeyboardShortcutsReachTheirCommands() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       ListView list = UI.List(window);
       DPFShowImageForm popup = UI.Popup(window);
       UI.Select(window, 1);
@@ -53,7 +53,7 @@ public class MainWindowTests {
 
   [Fact]
   public void SizeBoxSetsTheMaximumSizeWithinItsBounds() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       DPFShowImageForm popup = UI.Popup(window);
       ToolStripSplitButton button = UI.Get<ToolStripSplitButton>(window, "sizeSplitButton");
       ToolStripComboBox box = UI.Get<ToolStripComboBox>(window, "sizeComboBox");
@@ -90,7 +90,7 @@ public class MainWindowTests {
 
   [Fact]
   public void CornerMenuMovesThePopup() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       DPFShowImageForm popup = UI.Popup(window);
       ToolStripMenuItem topLeft = UI.Get<ToolStripMenuItem>(window, "modeMenuItem3");
       topLeft.PerformClick();
@@ -104,7 +104,7 @@ public class MainWindowTests {
 
   [Fact]
   public void ViewsSwitch() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       ToolStripMenuItem details = UI.Get<ToolStripMenuItem>(window, "detailsMenuItem");
       ToolStripMenuItem thumbnails = UI.Get<ToolStripMenuItem>(window, "thumbnailsMenuItem");
       thumbnails.PerformClick();
@@ -118,7 +118,7 @@ public class MainWindowTests {
 
   [Fact]
   public void TrayRestoreBringsTheWindowBack() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       window.WindowState = FormWindowState.Minimized;
       UI.Pump(50);
       UI.Get<ToolStripMenuItem>(window, "trayMenuItem1").PerformClick();
@@ -128,7 +128,7 @@ public class MainWindowTests {
 
   [Fact]
   public void ListMenuEnablesWhatTheSelectionAllows() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       ContextMenuStrip menu = UI.Get<ContextMenuStrip>(window, "listContextMenu");
       Func<string, bool> enabled = name => UI.Get<ToolStripMenuItem>(window, name).Enabled;
       Action open = () => { menu.Show(UI.List(window), Point.Empty); menu.Close(); };
@@ -159,7 +159,7 @@ public class MainWindowTests {
   [Fact]
   public void LicenceCheckRunsTheWatermarksWithoutAValidCode() {
     foreach (string code in new[] { null, "WRONG-CODE" }) {
-      using (ãâ window = UI.Start()) {
+      using (MainForm window = UI.Start()) {
         UI.Set(window, "registrationCode", code);
         Assert.True(UI.Until(() => !UI.Get<Timer>(window, "licenseCheckTimer").Enabled));
         Assert.True(UI.Get<Timer>(window, "watermarkTimer").Enabled);

@@ -8,26 +8,26 @@ using Xunit;
 
 public class PictureListTests {
 
-  static ArrayList Items(ãâ window) {
+  static ArrayList Items(MainForm window) {
     return UI.Get<ArrayList>(window, "items");
   }
 
-  static string Interval(ãâ window, int row) {
+  static string Interval(MainForm window, int row) {
     return ((ListViewItem) Items(window)[row]).SubItems[1].Text;
   }
 
-  static string Status(ãâ window, string label) {
+  static string Status(MainForm window, string label) {
     return UI.Get<ToolStripStatusLabel>(window, label).Text;
   }
 
-  static void Drop(ãâ window, params string[] paths) {
+  static void Drop(MainForm window, params string[] paths) {
     DataObject data = new DataObject(DataFormats.FileDrop, paths);
     UI.Call(UI.List(window), "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
   }
 
   [Fact]
   public void OpenDialogAddsAndShowsTheFirstPicture() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       string folder = UI.Folder();
       UI.Open(window, UI.Picture(folder, "wide.png", 400, 200, Color.Red));
       DPFShowImageForm popup = UI.Popup(window);
@@ -48,7 +48,7 @@ public class PictureListTests {
 
   [Fact]
   public void FolderTreeAddsOnlyImages() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       string folder = UI.Folder();
       string sub = Directory.CreateDirectory(Path.Combine(folder, "sub")).FullName;
       UI.Picture(folder, "a.png", 10, 10, Color.Red);
@@ -67,7 +67,7 @@ public class PictureListTests {
 
   [Fact]
   public void DropAddsFilesAndFolders() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       string folder = UI.Folder();
       string text = Path.Combine(folder, "notes.txt");
       File.WriteAllText(text, "text");
@@ -85,7 +85,7 @@ public class PictureListTests {
 
   [Fact]
   public void ShowRunsStepsWrapsAndStops() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       Timer timer = UI.Get<Timer>(window, "slideTimer");
       UI.Select(window, 1);
       UI.Get<ToolStripButton>(window, "showSelectedButton").PerformClick();
@@ -109,7 +109,7 @@ public class PictureListTests {
 
   [Fact]
   public void IntervalAppliesToTheSelectedPictures() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       ToolStripSplitButton button = UI.Get<ToolStripSplitButton>(window, "intervalSplitButton");
       ToolStripComboBox box = UI.Get<ToolStripComboBox>(window, "intervalComboBox");
       UI.Select(window, 0, 2);
@@ -141,7 +141,7 @@ public class PictureListTests {
 
   [Fact]
   public void RemoveShowsTheNextPictureThenNothing() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       object second = Items(window)[1];
       UI.Select(window, 0);
       UI.Get<ToolStripButton>(window, "removeButton").PerformClick();
@@ -162,7 +162,7 @@ public class PictureListTests {
 
   [Fact]
   public void SelectAllAndInvertSelection() {
-    using (ãâ window = UI.WithPictures(3)) {
+    using (MainForm window = UI.WithPictures(3)) {
       ListView list = UI.List(window);
       UI.Get<ToolStripMenuItem>(window, "selectAllMenuItem").PerformClick();
       Assert.Equal(3, list.SelectedIndices.Count);
@@ -174,7 +174,7 @@ public class PictureListTests {
 
   [Fact]
   public void ThumbnailsAreMadeAndDrawn() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       string folder = UI.Folder();
       UI.Open(window, UI.Picture(folder, "a.png", 200, 100, Color.Red));
       Assert.True(UI.Until(() => ((ListViewItem) Items(window)[0]).Tag != null));

@@ -9,7 +9,7 @@ public class StartTests {
 
   [Fact]
   public void StartShowsWindowAndLoadedPopup() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       Assert.True(window.Visible);
       DPFShowImageForm popup = UI.Popup(window);
       Assert.True(popup.Visible);
@@ -22,7 +22,7 @@ public class StartTests {
 
   [Fact]
   public void AboutShowsLogoAndClosesOnOk() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       Image logo = null;
       DPFCore.DPFAboutForm about = null;
       UI.OnDialog<DPFCore.DPFAboutForm>(dialog => {
@@ -38,7 +38,7 @@ public class StartTests {
 
   [Fact]
   public void HelpFileHoldsTheTopicsThatTheHelpCommandsOpen() {
-    using (ãâ window = UI.Start()) {
+    using (MainForm window = UI.Start()) {
       // The provider names a file in the start folder, which here is the test host's: the file is
       // looked for in the build output instead. Its directory names each page by its path.
       string name = Path.GetFileName(UI.Get<HelpProvider>(window, "helpProvider").HelpNamespace);

@@ -2,15 +2,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-partial class ãâ {
+partial class MainForm {
 
   private ToolStripMenuItem aboutMenuItem;
 
   // Required method for Designer support - do not modify
   // the contents of this method with the code editor.
-  private void â() {
+  private void InitializeComponent() {
     this.components = new Container();
-    ComponentResourceManager resources = new ComponentResourceManager(typeof(ãâ));
+    ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
     this.mainToolStrip = new ToolStrip();
     this.addSplitButton = new ToolStripSplitButton();
     this.addFilesMenuItem = new ToolStripMenuItem();
@@ -528,7 +528,7 @@ partial class ãâ {
     this.thumbnailWorker.DoWork += new DoWorkEventHandler(this.OnThumbnailWorkerDoWork);
     this.thumbnailWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OnThumbnailWorkerCompleted);
     //
-    // ãâ
+    // MainForm
     //
     this.AutoScaleDimensions = new SizeF(6F, 13F);
     this.AutoScaleMode = AutoScaleMode.Font;
@@ -538,7 +538,7 @@ partial class ãâ {
     this.Controls.Add(this.mainToolStrip);
     this.Icon = (Icon) resources.GetObject("$this.Icon");
     this.KeyPreview = true;
-    this.Name = "ãâ";
+    this.Name = "MainForm";
     this.Text = "Desktop Picture Frame";
     this.KeyDown += new KeyEventHandler(this.OnFormKeyDown);
     this.mainToolStrip.ResumeLayout(false);

@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-public partial class ãâ : Form {
+public partial class MainForm : Form {
 
   // Declare member variables.
 
@@ -174,11 +174,11 @@ public partial class ãâ : Form {
   }
 
   // Constructor for the form.
-  public ãâ() {
+  public MainForm() {
     // If initialization throws, the form is disposed before the exception leaves the constructor.
     bool initialized = false;
     try {
-      â();
+      InitializeComponent();
       items = new ArrayList();
       sizeStep = 32;
       highlightForeColor = Color.Black;

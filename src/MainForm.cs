@@ -199,11 +199,11 @@ public partial class MainForm : Form {
   // Event handler for RetrieveVirtualItem event.
   private void OnRetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e) {
     // The list runs in virtual mode, so every row is built on demand from the items array.
-    e.Item = ì(e.ItemIndex);
+    e.Item = GetItem(e.ItemIndex);
   }
 
   // Get the list item at the given index.
-  private ListViewItem ì(int index) {
+  private ListViewItem GetItem(int index) {
     return (ListViewItem) items[index];
   }
 
@@ -350,20 +350,20 @@ public partial class MainForm : Form {
   {
     for(int s = 0; s<fileNames.Length; s++) {
       // Add valid filenames to the array.
-      ò(fileNames[s]);
+      AddFile(fileNames[s]);
     }
 
     // Add these items only if ListView1
     // has not been initialized yet and a valid file was added.
     if (currentItem == null && items.Count != 0) {
       // Set the default item (the first one added).
-      currentItem = GetItem(0);
+      currentItem = ShowItemAt(0);
 
       // Update button states, etc.
       UpdateButtons();
       
       // Update the form's caption and user.
-      ââ();
+      UpdateCaption();
     }
     else {
       // Restart the timer if the show is running.
@@ -375,7 +375,7 @@ public partial class MainForm : Form {
       UpdateButtons();
       
       // Update the form's caption and user.
-      ââ();
+      UpdateCaption();
       
       // Update list.
       fileListView.VirtualListSize = items.Count;
@@ -389,7 +389,7 @@ public partial class MainForm : Form {
   }
 
   // Add valid filenames to the array.
-  private void ò(string fileName) {
+  private void AddFile(string fileName) {
     // The extension must match a whole "*.EXT;" entry of the decoder list.
     string pattern = "*" + Path.GetExtension(fileName).ToUpperInvariant() + ";";
     if (File.Exists(fileName) && DPFCore.Config.GetImageSpec().ToUpperInvariant().Contains(pattern)) {
@@ -402,7 +402,7 @@ public partial class MainForm : Form {
   }
 
   // Make the supplied item the current one and show its image.
-  private ListViewItem ú(ListViewItem item) {
+  private ListViewItem ShowItem(ListViewItem item) {
     ResetItemColors(currentItem);
     currentItem = item;
     item.ForeColor = highlightForeColor;
@@ -432,7 +432,7 @@ public partial class MainForm : Form {
   }
 
   // Update the form's caption and user.
-  private void ââ() {
+  private void UpdateCaption() {
     Text = "Desktop Picture Frame - " + items.Count + " pictures - " + userName;
   }
 
@@ -440,7 +440,7 @@ public partial class MainForm : Form {
   private void OnNextClick(object sender, EventArgs e) {
     // After the last item the show starts again with the first.
     if (items.Count != 0) {
-      currentItem = GetItem((items.IndexOf(currentItem) + 1) % items.Count);
+      currentItem = ShowItemAt((items.IndexOf(currentItem) + 1) % items.Count);
     }
   }
 
@@ -478,10 +478,10 @@ public partial class MainForm : Form {
       imageForm.FadeOut();
       UpdateStatus(null);
     } else if (next != null) {
-      currentItem = ú(next);
+      currentItem = ShowItem(next);
     }
     UpdateButtons();
-    ââ();
+    UpdateCaption();
     fileListView.Refresh();
   }
 
@@ -538,10 +538,10 @@ public partial class MainForm : Form {
     e.Result = done;
   }
 
-  // Get the ListViewItem at the given index.
-  private ListViewItem GetItem(int index) {
+  // Make the item at the given index the current one and show its image.
+  private ListViewItem ShowItemAt(int index) {
     ListViewItem s = (ListViewItem) items[index];
-    return ú(s);
+    return ShowItem(s);
   }
 
   // Apply the current highlighting colors
@@ -568,17 +568,17 @@ public partial class MainForm : Form {
       // be the first index in the indices collection.
       if (fileListView.SelectedIndices.Count > 0 &&
           fileListView.SelectedIndices[0] != items.IndexOf(currentItem)) {
-        currentItem = GetItem(fileListView.SelectedIndices[0]);
+        currentItem = ShowItemAt(fileListView.SelectedIndices[0]);
       }
         // Otherwise, reset the default item.
       else {
-        currentItem = ú(currentItem);
+        currentItem = ShowItem(currentItem);
       }
     }
       // If a new item is selected then make it the default.
     else if (fileListView.SelectedIndices.Count != 0 &&
              fileListView.SelectedIndices[0] != items.IndexOf(currentItem) && items.Count > 1) {
-      currentItem = GetItem(fileListView.SelectedIndices[0]);
+      currentItem = ShowItemAt(fileListView.SelectedIndices[0]);
       isPlaying = true;
     }
   }
@@ -794,7 +794,7 @@ public partial class MainForm : Form {
     decreaseSizeMenuItem.Enabled = imageForm.MaximumSize.Height - sizeStep > 32;
 
     // Update the caption bar and the image size display.
-    ââ();
+    UpdateCaption();
     UpdateStatus(currentItem);
     // Give focus to the form.
     this.Focus();
@@ -1159,7 +1159,7 @@ public partial class MainForm : Form {
   }
 
   // Release what the form owns.
-  private void è() {
+  private void ReleaseResources() {
     // A running thumbnail worker stops at its next item.
     if (thumbnailWorker != null && thumbnailWorker.IsBusy) {
       thumbnailWorker.CancelAsync();
@@ -1176,8 +1176,8 @@ public partial class MainForm : Form {
   protected override void Dispose (bool disposing) {
     if (disposing) {
       try {
-        // base.Dispose still runs when è throws.
-        è();
+        // base.Dispose still runs when ReleaseResources throws.
+        ReleaseResources();
       } finally {
         base.Dispose (true);
       }

@@ -1,4 +1,4 @@
-partial class ãè
+partial class InfoForm
 {
     #region Windows Form Designer generated code
 
@@ -38,7 +38,7 @@ partial class ãè
         okButton.Text = "OK";
         okButton.UseVisualStyleBackColor = true;
         // 
-        // ãè
+        // InfoForm
         // 
         AcceptButton = okButton;
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -48,7 +48,7 @@ partial class ãè
         Controls.Add(infoLabel);
         Controls.Add(okButton);
         FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        Name = "ãè";
+        Name = "InfoForm";
         StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         Text = "Picture information";
         ((System.ComponentModel.ISupportInitialize)(pictureBox)).EndInit();

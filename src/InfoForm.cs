@@ -6,12 +6,12 @@ using System.Windows.Forms;
 /// Information dialog on the picture shown: the picture, its file and size, the user and the
 /// frame values of the popup.
 /// </summary>
-public partial class ãè : Form
+public partial class InfoForm : Form
 {
     /// <summary>
     /// The picture is zoomed to fit. With no frame, "none" stands for the frame's path.
     /// </summary>
-    public ãè(Bitmap image, string userName, Bitmap frame, string fileName, string code, string framePath, Color backColor, int scale, int offsetX, int offsetY)
+    public InfoForm(Bitmap image, string userName, Bitmap frame, string fileName, string code, string framePath, Color backColor, int scale, int offsetX, int offsetY)
     {
         InitializeComponent();
         // A copy, because the popup disposes its image when the show moves on.

@@ -955,16 +955,16 @@ public partial class MainForm : Form {
 
   // Event handler for the Settings command.
   private void OnRegisterClick(object sender, EventArgs e) {
-    ìô frm = new ìô();
-    frm.ý(userName);
-    frm.å(registrationCode);
+    RegistrationForm frm = new RegistrationForm();
+    frm.SetUserName(userName);
+    frm.SetRegistrationCode(registrationCode);
     // Name and code are only taken over when the dialog ends with OK.
     if (frm.ShowDialog()  != DialogResult.OK) {
       frm.Dispose();
       return;
     }
-    userName = frm.ã();
-    registrationCode = frm.ò();
+    userName = frm.GetUserName();
+    registrationCode = frm.GetRegistrationCode();
     frm.Dispose();
   }
 
@@ -1085,7 +1085,7 @@ public partial class MainForm : Form {
     // list is not empty and a current item exists.
     if (items.Count != 0 && currentItem != null) {
       Color s = imageForm.CurrentBackColor;
-      ãè dialog = new ãè(imageForm.CurrentImage, userName, imageForm.CurrentFrame, currentItem.Text, registrationCode, imageForm.CurrentFramePath, s, imageForm.CurrentImageScale, imageForm.CurrentImageOffsetX, imageForm.CurrentImageOffsetY);
+      InfoForm dialog = new InfoForm(imageForm.CurrentImage, userName, imageForm.CurrentFrame, currentItem.Text, registrationCode, imageForm.CurrentFramePath, s, imageForm.CurrentImageScale, imageForm.CurrentImageOffsetX, imageForm.CurrentImageOffsetY);
       dialog.ShowDialog();
       dialog.Dispose();
     }

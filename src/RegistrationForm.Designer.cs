@@ -1,6 +1,6 @@
-partial class ìô
+partial class RegistrationForm
 {
-    public ìô()
+    public RegistrationForm()
     {
         InitializeComponent();
     }
@@ -69,7 +69,7 @@ partial class ìô
         cancelButton.Text = "Cancel";
         cancelButton.UseVisualStyleBackColor = true;
         // 
-        // ìô
+        // RegistrationForm
         // 
         AcceptButton = okButton;
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -83,7 +83,7 @@ partial class ìô
         Controls.Add(okButton);
         Controls.Add(cancelButton);
         FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-        Name = "ìô";
+        Name = "RegistrationForm";
         StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         Text = "Register Desktop Picture Frame";
         ResumeLayout(false);

@@ -3,12 +3,12 @@ using System.Windows.Forms;
 /// <summary>
 /// Registration dialog: takes the user name and registration code. It checks nothing itself.
 /// </summary>
-public partial class ìô : Form
+public partial class RegistrationForm : Form
 {
     /// <summary>
     /// Sets the user name shown in the dialog.
     /// </summary>
-    public void ý(string name)
+    public void SetUserName(string name)
     {
         userNameTextBox.Text = name;
     }
@@ -16,19 +16,19 @@ public partial class ìô : Form
     /// <summary>
     /// Sets the registration code shown in the dialog.
     /// </summary>
-    public void å(string code)
+    public void SetRegistrationCode(string code)
     {
         codeTextBox.Text = code;
     }
 
     /// <returns>The user name as typed.</returns>
-    public string ã()
+    public string GetUserName()
     {
         return userNameTextBox.Text;
     }
 
     /// <returns>The registration code as typed.</returns>
-    public string ò()
+    public string GetRegistrationCode()
     {
         return codeTextBox.Text;
     }

@@ -9,7 +9,7 @@ public class DialogTests {
 
   // Answers the registration dialog with the given name and code.
   static void Register(MainForm window, string name, string code, bool ok) {
-    UI.OnDialog<ìô>(dialog => {
+    UI.OnDialog<RegistrationForm>(dialog => {
       UI.Get<TextBox>(dialog, "userNameTextBox").Text = name;
       UI.Get<TextBox>(dialog, "codeTextBox").Text = code;
       UI.Get<Button>(dialog, ok ? "okButton" : "cancelButton").PerformClick();
@@ -20,7 +20,7 @@ public class DialogTests {
   // The text of the info dialog, or null when none opens.
   static string Info(MainForm window) {
     string text = null;
-    using (UI.OnDialog<ãè>(dialog => {
+    using (UI.OnDialog<InfoForm>(dialog => {
       text = UI.Get<Label>(dialog, "infoLabel").Text;
       UI.Get<Button>(dialog, "okButton").PerformClick();
     })) {
@@ -76,7 +76,7 @@ public class DialogTests {
 
       // The dialog keeps its picture while the popup shows the next one.
       Size kept = Size.Empty;
-      using (UI.OnDialog<ãè>(dialog => {
+      using (UI.OnDialog<InfoForm>(dialog => {
         Image picture = UI.Get<PictureBox>(dialog, "pictureBox").Image;
         popup.ShowImage(new Bitmap(10, 10), "", "");
         try {

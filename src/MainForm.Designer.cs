@@ -22,10 +22,10 @@ partial class MainForm {
     this.showSelectedButton = new ToolStripButton();
     this.slideShowButton = new ToolStripButton();
     this.modeSplitButton = new ToolStripSplitButton();
-    this.modeMenuItem1 = new ToolStripMenuItem();
-    this.modeMenuItem2 = new ToolStripMenuItem();
-    this.modeMenuItem3 = new ToolStripMenuItem();
-    this.modeMenuItem4 = new ToolStripMenuItem();
+    this.bottomRightMenuItem = new ToolStripMenuItem();
+    this.topRightMenuItem = new ToolStripMenuItem();
+    this.topLeftMenuItem = new ToolStripMenuItem();
+    this.bottomLeftMenuItem = new ToolStripMenuItem();
     this.sizeSplitButton = new ToolStripSplitButton();
     this.sizeComboBox = new ToolStripComboBox();
     this.increaseSizeMenuItem = new ToolStripMenuItem();
@@ -33,13 +33,13 @@ partial class MainForm {
     this.intervalSplitButton = new ToolStripSplitButton();
     this.intervalComboBox = new ToolStripComboBox();
     this.toolSeparator3 = new ToolStripSeparator();
-    this.toolButton1 = new ToolStripButton();
-    this.toolButton2 = new ToolStripButton();
-    this.toolSplitButton = new ToolStripSplitButton();
-    this.helpMenuItem1 = new ToolStripMenuItem();
-    this.helpMenuItem2 = new ToolStripMenuItem();
-    this.helpMenuItem3 = new ToolStripMenuItem();
-    this.toolMenuItem = new ToolStripMenuItem();
+    this.infoButton = new ToolStripButton();
+    this.registerButton = new ToolStripButton();
+    this.helpSplitButton = new ToolStripSplitButton();
+    this.helpContentsMenuItem = new ToolStripMenuItem();
+    this.helpSearchMenuItem = new ToolStripMenuItem();
+    this.quickstartHelpMenuItem = new ToolStripMenuItem();
+    this.addFilesHelpMenuItem = new ToolStripMenuItem();
     this.helpSeparator = new ToolStripSeparator();
     this.aboutMenuItem = new ToolStripMenuItem();
     this.fileListView = new ListView();
@@ -64,20 +64,20 @@ partial class MainForm {
     this.contextComboBox = new ToolStripComboBox();
     this.thumbnailImageList = new ImageList(this.components);
     this.statusStrip = new StatusStrip();
-    this.statusLabel1 = new ToolStripStatusLabel();
+    this.fileCaptionLabel = new ToolStripStatusLabel();
     this.currentFileLabel = new ToolStripStatusLabel();
-    this.statusLabel2 = new ToolStripStatusLabel();
+    this.intervalCaptionLabel = new ToolStripStatusLabel();
     this.intervalLabel = new ToolStripStatusLabel();
-    this.statusLabel3 = new ToolStripStatusLabel();
+    this.sizeCaptionLabel = new ToolStripStatusLabel();
     this.sizeLabel = new ToolStripStatusLabel();
-    this.statusLabel4 = new ToolStripStatusLabel();
+    this.selectedCaptionLabel = new ToolStripStatusLabel();
     this.selectedCountLabel = new ToolStripStatusLabel();
     this.trayIcon = new NotifyIcon(this.components);
     this.trayContextMenu = new ContextMenuStrip(this.components);
-    this.trayMenuItem1 = new ToolStripMenuItem();
-    this.trayMenuItem2 = new ToolStripMenuItem();
-    this.trayMenuItem3 = new ToolStripMenuItem();
-    this.trayMenuItem4 = new ToolStripMenuItem();
+    this.trayRestoreMenuItem = new ToolStripMenuItem();
+    this.trayRegisterMenuItem = new ToolStripMenuItem();
+    this.trayAboutMenuItem = new ToolStripMenuItem();
+    this.trayExitMenuItem = new ToolStripMenuItem();
     this.openFileDialog = new OpenFileDialog();
     this.folderBrowserDialog = new FolderBrowserDialog();
     this.helpProvider = new HelpProvider();
@@ -98,7 +98,7 @@ partial class MainForm {
     this.mainToolStrip.Items.AddRange(new ToolStripItem[] {
       this.addSplitButton, this.toolSeparator1, this.nextButton, this.removeButton, this.toolSeparator2,
       this.showSelectedButton, this.slideShowButton, this.modeSplitButton, this.sizeSplitButton,
-      this.intervalSplitButton, this.toolSeparator3, this.toolButton1, this.toolButton2, this.toolSplitButton});
+      this.intervalSplitButton, this.toolSeparator3, this.infoButton, this.registerButton, this.helpSplitButton});
     this.mainToolStrip.Name = "mainToolStrip";
     //
     // addSplitButton
@@ -159,43 +159,43 @@ partial class MainForm {
     // modeSplitButton
     //
     this.modeSplitButton.DropDownItems.AddRange(new ToolStripItem[] {
-      this.modeMenuItem1, this.modeMenuItem2, this.modeMenuItem3, this.modeMenuItem4});
+      this.bottomRightMenuItem, this.topRightMenuItem, this.topLeftMenuItem, this.bottomLeftMenuItem});
     this.modeSplitButton.Image = (Image) resources.GetObject("modeSplitButton.Image");
     this.modeSplitButton.Name = "modeSplitButton";
     this.modeSplitButton.Text = "Corner";
     this.modeSplitButton.Click += new System.EventHandler(this.OnSplitButtonClick);
     //
-    // modeMenuItem1
+    // bottomRightMenuItem
     //
-    this.modeMenuItem1.Image = (Image) resources.GetObject("modeMenuItem1.Image");
-    this.modeMenuItem1.Name = "modeMenuItem1";
-    this.modeMenuItem1.Tag = ScreenCorner.BottomRight;
-    this.modeMenuItem1.Text = "Bottom right";
-    this.modeMenuItem1.Click += new System.EventHandler(this.OnModeMenuItemClick);
+    this.bottomRightMenuItem.Image = (Image) resources.GetObject("bottomRightMenuItem.Image");
+    this.bottomRightMenuItem.Name = "bottomRightMenuItem";
+    this.bottomRightMenuItem.Tag = ScreenCorner.BottomRight;
+    this.bottomRightMenuItem.Text = "Bottom right";
+    this.bottomRightMenuItem.Click += new System.EventHandler(this.OnModeMenuItemClick);
     //
-    // modeMenuItem2
+    // topRightMenuItem
     //
-    this.modeMenuItem2.Image = (Image) resources.GetObject("modeMenuItem2.Image");
-    this.modeMenuItem2.Name = "modeMenuItem2";
-    this.modeMenuItem2.Tag = ScreenCorner.TopRight;
-    this.modeMenuItem2.Text = "Top right";
-    this.modeMenuItem2.Click += new System.EventHandler(this.OnModeMenuItemClick);
+    this.topRightMenuItem.Image = (Image) resources.GetObject("topRightMenuItem.Image");
+    this.topRightMenuItem.Name = "topRightMenuItem";
+    this.topRightMenuItem.Tag = ScreenCorner.TopRight;
+    this.topRightMenuItem.Text = "Top right";
+    this.topRightMenuItem.Click += new System.EventHandler(this.OnModeMenuItemClick);
     //
-    // modeMenuItem3
+    // topLeftMenuItem
     //
-    this.modeMenuItem3.Image = (Image) resources.GetObject("modeMenuItem3.Image");
-    this.modeMenuItem3.Name = "modeMenuItem3";
-    this.modeMenuItem3.Tag = ScreenCorner.TopLeft;
-    this.modeMenuItem3.Text = "Top left";
-    this.modeMenuItem3.Click += new System.EventHandler(this.OnModeMenuItemClick);
+    this.topLeftMenuItem.Image = (Image) resources.GetObject("topLeftMenuItem.Image");
+    this.topLeftMenuItem.Name = "topLeftMenuItem";
+    this.topLeftMenuItem.Tag = ScreenCorner.TopLeft;
+    this.topLeftMenuItem.Text = "Top left";
+    this.topLeftMenuItem.Click += new System.EventHandler(this.OnModeMenuItemClick);
     //
-    // modeMenuItem4
+    // bottomLeftMenuItem
     //
-    this.modeMenuItem4.Image = (Image) resources.GetObject("modeMenuItem4.Image");
-    this.modeMenuItem4.Name = "modeMenuItem4";
-    this.modeMenuItem4.Tag = ScreenCorner.BottomLeft;
-    this.modeMenuItem4.Text = "Bottom left";
-    this.modeMenuItem4.Click += new System.EventHandler(this.OnModeMenuItemClick);
+    this.bottomLeftMenuItem.Image = (Image) resources.GetObject("bottomLeftMenuItem.Image");
+    this.bottomLeftMenuItem.Name = "bottomLeftMenuItem";
+    this.bottomLeftMenuItem.Tag = ScreenCorner.BottomLeft;
+    this.bottomLeftMenuItem.Text = "Bottom left";
+    this.bottomLeftMenuItem.Click += new System.EventHandler(this.OnModeMenuItemClick);
     //
     // sizeSplitButton
     //
@@ -247,50 +247,50 @@ partial class MainForm {
     this.intervalComboBox.KeyDown += new KeyEventHandler(this.OnComboBoxKeyDown);
     this.intervalComboBox.TextChanged += new System.EventHandler(this.OnIntervalTextChanged);
     //
-    // toolButton1
+    // infoButton
     //
-    this.toolButton1.Name = "toolButton1";
-    this.toolButton1.Text = "Info";
-    this.toolButton1.ToolTipText = "Information on the picture shown";
-    this.toolButton1.Click += new System.EventHandler(this.OnInfoClick);
+    this.infoButton.Name = "infoButton";
+    this.infoButton.Text = "Info";
+    this.infoButton.ToolTipText = "Information on the picture shown";
+    this.infoButton.Click += new System.EventHandler(this.OnInfoClick);
     //
-    // toolButton2
+    // registerButton
     //
-    this.toolButton2.Name = "toolButton2";
-    this.toolButton2.Text = "Register";
-    this.toolButton2.Click += new System.EventHandler(this.OnRegisterClick);
+    this.registerButton.Name = "registerButton";
+    this.registerButton.Text = "Register";
+    this.registerButton.Click += new System.EventHandler(this.OnRegisterClick);
     //
-    // toolSplitButton
+    // helpSplitButton
     //
-    this.toolSplitButton.DropDownItems.AddRange(new ToolStripItem[] {
-      this.helpMenuItem1, this.helpMenuItem2, this.helpMenuItem3, this.toolMenuItem, this.helpSeparator, this.aboutMenuItem});
-    this.toolSplitButton.Name = "toolSplitButton";
-    this.toolSplitButton.Text = "Help";
-    this.toolSplitButton.Click += new System.EventHandler(this.OnSplitButtonClick);
+    this.helpSplitButton.DropDownItems.AddRange(new ToolStripItem[] {
+      this.helpContentsMenuItem, this.helpSearchMenuItem, this.quickstartHelpMenuItem, this.addFilesHelpMenuItem, this.helpSeparator, this.aboutMenuItem});
+    this.helpSplitButton.Name = "helpSplitButton";
+    this.helpSplitButton.Text = "Help";
+    this.helpSplitButton.Click += new System.EventHandler(this.OnSplitButtonClick);
     //
-    // helpMenuItem1
+    // helpContentsMenuItem
     //
-    this.helpMenuItem1.Name = "helpMenuItem1";
-    this.helpMenuItem1.Text = "Contents";
-    this.helpMenuItem1.Click += new System.EventHandler(this.OnHelpContentsClick);
+    this.helpContentsMenuItem.Name = "helpContentsMenuItem";
+    this.helpContentsMenuItem.Text = "Contents";
+    this.helpContentsMenuItem.Click += new System.EventHandler(this.OnHelpContentsClick);
     //
-    // helpMenuItem2
+    // helpSearchMenuItem
     //
-    this.helpMenuItem2.Name = "helpMenuItem2";
-    this.helpMenuItem2.Text = "Search...";
-    this.helpMenuItem2.Click += new System.EventHandler(this.OnHelpSearchClick);
+    this.helpSearchMenuItem.Name = "helpSearchMenuItem";
+    this.helpSearchMenuItem.Text = "Search...";
+    this.helpSearchMenuItem.Click += new System.EventHandler(this.OnHelpSearchClick);
     //
-    // helpMenuItem3
+    // quickstartHelpMenuItem
     //
-    this.helpMenuItem3.Name = "helpMenuItem3";
-    this.helpMenuItem3.Text = "Quickstart";
-    this.helpMenuItem3.Click += new System.EventHandler(this.OnQuickstartHelpClick);
+    this.quickstartHelpMenuItem.Name = "quickstartHelpMenuItem";
+    this.quickstartHelpMenuItem.Text = "Quickstart";
+    this.quickstartHelpMenuItem.Click += new System.EventHandler(this.OnQuickstartHelpClick);
     //
-    // toolMenuItem
+    // addFilesHelpMenuItem
     //
-    this.toolMenuItem.Name = "toolMenuItem";
-    this.toolMenuItem.Text = "How to add files";
-    this.toolMenuItem.Click += new System.EventHandler(this.OnAddFilesHelpClick);
+    this.addFilesHelpMenuItem.Name = "addFilesHelpMenuItem";
+    this.addFilesHelpMenuItem.Text = "How to add files";
+    this.addFilesHelpMenuItem.Click += new System.EventHandler(this.OnAddFilesHelpClick);
     //
     // aboutMenuItem
     //
@@ -441,19 +441,19 @@ partial class MainForm {
     // statusStrip
     //
     this.statusStrip.Items.AddRange(new ToolStripItem[] {
-      this.statusLabel1, this.currentFileLabel, this.statusLabel2, this.intervalLabel,
-      this.statusLabel3, this.sizeLabel, this.statusLabel4, this.selectedCountLabel});
+      this.fileCaptionLabel, this.currentFileLabel, this.intervalCaptionLabel, this.intervalLabel,
+      this.sizeCaptionLabel, this.sizeLabel, this.selectedCaptionLabel, this.selectedCountLabel});
     this.statusStrip.Name = "statusStrip";
-    this.statusLabel1.Text = "Picture:";
+    this.fileCaptionLabel.Text = "Picture:";
     this.currentFileLabel.Name = "currentFileLabel";
     this.currentFileLabel.Text = "Showing nothing";
-    this.statusLabel2.Text = "Interval:";
+    this.intervalCaptionLabel.Text = "Interval:";
     this.intervalLabel.Name = "intervalLabel";
     this.intervalLabel.Visible = false;
-    this.statusLabel3.Text = "Size:";
+    this.sizeCaptionLabel.Text = "Size:";
     this.sizeLabel.Name = "sizeLabel";
     this.sizeLabel.Visible = false;
-    this.statusLabel4.Text = "Selected:";
+    this.selectedCaptionLabel.Text = "Selected:";
     this.selectedCountLabel.Name = "selectedCountLabel";
     this.selectedCountLabel.Visible = false;
     //
@@ -468,20 +468,20 @@ partial class MainForm {
     // trayContextMenu
     //
     this.trayContextMenu.Items.AddRange(new ToolStripItem[] {
-      this.trayMenuItem1, this.trayMenuItem2, this.trayMenuItem3, this.trayMenuItem4});
+      this.trayRestoreMenuItem, this.trayRegisterMenuItem, this.trayAboutMenuItem, this.trayExitMenuItem});
     this.trayContextMenu.Name = "trayContextMenu";
-    this.trayMenuItem1.Name = "trayMenuItem1";
-    this.trayMenuItem1.Text = "Restore";
-    this.trayMenuItem1.Click += new System.EventHandler(this.OnRestoreClick);
-    this.trayMenuItem2.Name = "trayMenuItem2";
-    this.trayMenuItem2.Text = "Register...";
-    this.trayMenuItem2.Click += new System.EventHandler(this.OnRegisterClick);
-    this.trayMenuItem3.Name = "trayMenuItem3";
-    this.trayMenuItem3.Text = "About...";
-    this.trayMenuItem3.Click += new System.EventHandler(this.OnAboutClick);
-    this.trayMenuItem4.Name = "trayMenuItem4";
-    this.trayMenuItem4.Text = "Exit";
-    this.trayMenuItem4.Click += new System.EventHandler(this.OnExitClick);
+    this.trayRestoreMenuItem.Name = "trayRestoreMenuItem";
+    this.trayRestoreMenuItem.Text = "Restore";
+    this.trayRestoreMenuItem.Click += new System.EventHandler(this.OnRestoreClick);
+    this.trayRegisterMenuItem.Name = "trayRegisterMenuItem";
+    this.trayRegisterMenuItem.Text = "Register...";
+    this.trayRegisterMenuItem.Click += new System.EventHandler(this.OnRegisterClick);
+    this.trayAboutMenuItem.Name = "trayAboutMenuItem";
+    this.trayAboutMenuItem.Text = "About...";
+    this.trayAboutMenuItem.Click += new System.EventHandler(this.OnAboutClick);
+    this.trayExitMenuItem.Name = "trayExitMenuItem";
+    this.trayExitMenuItem.Text = "Exit";
+    this.trayExitMenuItem.Click += new System.EventHandler(this.OnExitClick);
     //
     // openFileDialog
     //

@@ -14,7 +14,7 @@ public class DialogTests {
       UI.Get<TextBox>(dialog, "codeTextBox").Text = code;
       UI.Get<Button>(dialog, ok ? "okButton" : "cancelButton").PerformClick();
     });
-    UI.Get<ToolStripButton>(window, "toolButton2").PerformClick();
+    UI.Get<ToolStripButton>(window, "registerButton").PerformClick();
   }
 
   // The text of the info dialog, or null when none opens.
@@ -24,7 +24,7 @@ public class DialogTests {
       text = UI.Get<Label>(dialog, "infoLabel").Text;
       UI.Get<Button>(dialog, "okButton").PerformClick();
     })) {
-      UI.Get<ToolStripButton>(window, "toolButton1").PerformClick();
+      UI.Get<ToolStripButton>(window, "infoButton").PerformClick();
     }
     return text;
   }
@@ -84,7 +84,7 @@ public class DialogTests {
         } catch (ArgumentException) {}
         UI.Get<Button>(dialog, "okButton").PerformClick();
       })) {
-        UI.Get<ToolStripButton>(window, "toolButton1").PerformClick();
+        UI.Get<ToolStripButton>(window, "infoButton").PerformClick();
       }
       Assert.Equal(new Size(400, 200), kept);
 

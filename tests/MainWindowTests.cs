@@ -92,12 +92,12 @@ public class MainWindowTests {
   public void CornerMenuMovesThePopup() {
     using (MainForm window = UI.Start()) {
       DPFShowImageForm popup = UI.Popup(window);
-      ToolStripMenuItem topLeft = UI.Get<ToolStripMenuItem>(window, "modeMenuItem3");
+      ToolStripMenuItem topLeft = UI.Get<ToolStripMenuItem>(window, "topLeftMenuItem");
       topLeft.PerformClick();
       Assert.Equal(ScreenCorner.TopLeft, popup.Corner);
       Assert.Equal(popup.DisplayScreen.Bounds.Location, popup.Location);
       Assert.Same(topLeft.Image, UI.Get<ToolStripSplitButton>(window, "modeSplitButton").Image);
-      UI.Get<ToolStripMenuItem>(window, "modeMenuItem1").PerformClick();
+      UI.Get<ToolStripMenuItem>(window, "bottomRightMenuItem").PerformClick();
       Assert.Equal(popup.DisplayScreen.WorkingArea.Right, popup.Right);
     }
   }
@@ -121,7 +121,7 @@ public class MainWindowTests {
     using (MainForm window = UI.Start()) {
       window.WindowState = FormWindowState.Minimized;
       UI.Pump(50);
-      UI.Get<ToolStripMenuItem>(window, "trayMenuItem1").PerformClick();
+      UI.Get<ToolStripMenuItem>(window, "trayRestoreMenuItem").PerformClick();
       Assert.Equal(FormWindowState.Normal, window.WindowState);
     }
   }

@@ -236,7 +236,7 @@ public partial class MainForm : Form {
 			ArrayList result = (ArrayList) e.Result;
       // Results are applied unless the worker was cancelled before it covered every item.
       if (!e.Cancelled || result.Count == items.Count) {
-			// Set items for ListView1.
+			// Set items for fileListView.
 			if (currentItem != null) {
 				// A complete result replaces the whole list. A partial one is merged item by item.
 				if (result.Count == items.Count) {
@@ -246,12 +246,10 @@ public partial class MainForm : Form {
                   fileListView.Refresh();
           }
           else {
-			int s = 0;
-            for(s = 0; s<result.Count; s++) {
-				ListViewItem p = (ListViewItem) result[s];
+            for(int s = 0; s<result.Count; s++) {
                 // IndexOf finds the same ListViewItem instance in the current list. Items that are
                 // no longer in the list are skipped.
-                int q = items.IndexOf(p);
+                int q = items.IndexOf(result[s]);
                 if (q >= 0)
                    items[q] = result[s];
             }
@@ -273,7 +271,7 @@ public partial class MainForm : Form {
     }
   }
 
-  // Event handler for add_AddAnother button.
+  // Event handler for the addSplitButton click.
   private void OnAddClick(object sender, EventArgs e) {
     // The split button image remembers which add command was used last. A click repeats that
     // command.
@@ -284,14 +282,14 @@ public partial class MainForm : Form {
     }
   }
 
-  // Event for AddFile button.
+  // Event for the addFilesMenuItem command.
   private void OnAddFilesClick(object sender, EventArgs e) {
     openFileDialog.InitialDirectory = folderBrowserDialog.SelectedPath;
     addSplitButton.Image = addFilesMenuItem.Image;
     openFileDialog.ShowDialog();
   }
 
-  // Event for add_AddTree button.
+  // Event for the addFolderMenuItem command.
   private void OnAddFolderClick(object sender, EventArgs e) {
     // Update split button.
     addSplitButton.Image = addFolderMenuItem.Image;
@@ -341,7 +339,7 @@ public partial class MainForm : Form {
     }
   }
 
-  // Event handler for FileOpenDialog file OK event.
+  // Event handler for openFileDialog file OK event.
   private void OnOpenFileDialogOk(object sender, CancelEventArgs e) {
     AddFiles(openFileDialog.FileNames);
   }
@@ -353,7 +351,7 @@ public partial class MainForm : Form {
       AddFile(fileNames[s]);
     }
 
-    // Add these items only if ListView1
+    // Add these items only if fileListView
     // has not been initialized yet and a valid file was added.
     if (currentItem == null && items.Count != 0) {
       // Set the default item (the first one added).
@@ -540,8 +538,7 @@ public partial class MainForm : Form {
 
   // Make the item at the given index the current one and show its image.
   private ListViewItem ShowItemAt(int index) {
-    ListViewItem s = (ListViewItem) items[index];
-    return ShowItem(s);
+    return ShowItem(GetItem(index));
   }
 
   // Apply the current highlighting colors
@@ -598,7 +595,7 @@ public partial class MainForm : Form {
     // one item is selected.
     setCurrentMenuItem.Enabled = fileListView.SelectedIndices.Count == 1 &&
                  fileListView.SelectedIndices[0] != items.IndexOf(currentItem) && items.Count > 1
-                 || isPlaying == false && items.Count > 1 && currentItem != null;
+                 || !isPlaying && items.Count > 1 && currentItem != null;
     selectionMenuItem.Enabled = fileListView.SelectedIndices.Count != 0;
   }
 
@@ -607,13 +604,13 @@ public partial class MainForm : Form {
   private void UpdateButtons() {
     // Stepping is only possible when the timer runs and there
     // is more than one item in the collection.
-    nextButton.Enabled = slideTimer.Enabled == true && items.Count > 1;
+    nextButton.Enabled = slideTimer.Enabled && items.Count > 1;
 
     // The remove command is enabled only when items are selected.
     removeButton.Enabled = (fileListView.SelectedIndices.Count != 0);
     showSelectedButton.Enabled = (fileListView.SelectedIndices.Count == 1 &&
                   fileListView.SelectedIndices[0] != items.IndexOf(currentItem)
-                  && items.Count > 1) || isPlaying == false && items.Count > 1 && currentItem != null;
+                  && items.Count > 1) || !isPlaying && items.Count > 1 && currentItem != null;
     intervalSplitButton.Enabled = (fileListView.SelectedIndices.Count != 0);
 
     // The show command needs items and a current item.
@@ -667,14 +664,13 @@ public partial class MainForm : Form {
         trayIcon.Text = "Desktop Picture Frame";
       }
     }
-  } // updateStatusBar.
+  } // UpdateStatus.
 
   // Close the drop down when Enter is pressed in a valid combo box.
   private void OnComboBoxKeyDown(object sender, KeyEventArgs e) {
     ToolStripComboBox comboBox = (ToolStripComboBox) sender;
     if (e.KeyCode == Keys.Return) {
-      Color invalid = Color.Red;
-      if (! (comboBox.BackColor == invalid)) {
+      if (comboBox.BackColor != Color.Red) {
         if (comboBox == contextComboBox) {
           listContextMenu.Hide();
         }
@@ -688,23 +684,21 @@ public partial class MainForm : Form {
   // Event handler for the mode menu items' Click event.
   private void OnModeMenuItemClick(object sender, EventArgs e) {
     // Cast the sender to a specific Type.
-    ToolStripMenuItem s = (ToolStripMenuItem) sender;
+    ToolStripMenuItem item = (ToolStripMenuItem) sender;
 
-    modeSplitButton.Image = s.Image;
+    modeSplitButton.Image = item.Image;
     // The Tag of each mode item holds the ScreenCorner value that is passed on.
-    imageForm.Corner = (ScreenCorner) s.Tag;
+    imageForm.Corner = (ScreenCorner) item.Tag;
   }
 
   private void OnSizeDropDownOpening(object sender, EventArgs e) {
-    Color window = SystemColors.Window;
-    sizeComboBox.BackColor = window;
+    sizeComboBox.BackColor = SystemColors.Window;
     sizeComboBox.Text = imageForm.MaximumSize.Width.ToString();
   }
 
   // Show whether the user has entered a valid value.
   private void OnSizeTextChanged(object sender, EventArgs e) {
-    Color window = SystemColors.Window;
-    sizeComboBox.BackColor = window;
+    sizeComboBox.BackColor = SystemColors.Window;
 
     Rectangle workingArea = imageForm.DisplayScreen.WorkingArea;
 
@@ -716,21 +710,17 @@ public partial class MainForm : Form {
       if (size >= 32 && size <= workingArea.Height / 2) {
         return;
       }
-      Color invalid = Color.Red;
-      sizeComboBox.BackColor = invalid;
+      sizeComboBox.BackColor = Color.Red;
     } catch (Exception) {
-      Color invalid = Color.Red;
-      sizeComboBox.BackColor = invalid; 
+      sizeComboBox.BackColor = Color.Red;
     }
   }
 
   // Event handler for closing the size drop down.
   private void OnSizeDropDownClosed(object sender, EventArgs e) {
-    Color invalid = Color.Red;
-
     // Actual changing is done only when
     // we know the value is valid.
-    if (sizeComboBox.BackColor == invalid) {
+    if (sizeComboBox.BackColor == Color.Red) {
       sizeComboBox.BackColor = SystemColors.Window;
     } else {
       try {
@@ -739,8 +729,7 @@ public partial class MainForm : Form {
                             Convert.ToInt32(sizeComboBox.Text));
                             
         imageForm.SetMaximumSize(size);
-        Color window = SystemColors.Window;
-        sizeComboBox.BackColor = window;
+        sizeComboBox.BackColor = SystemColors.Window;
       } catch (Exception) {
       }
       // With a null sender neither the increase nor the decrease branch runs. The call only clamps
@@ -754,8 +743,7 @@ public partial class MainForm : Form {
   private void OnSizeKeyDown(object sender, KeyEventArgs e) {
     // Close the drop down if Enter is pressed.
     if (e.KeyCode == Keys.Return) {
-      Color invalid = Color.Red;
-      if (! (sizeComboBox.BackColor == invalid)) {
+      if (sizeComboBox.BackColor != Color.Red) {
         sizeSplitButton.DropDown.Hide();
       }
     }
@@ -771,12 +759,12 @@ public partial class MainForm : Form {
   private void OnSizeChangeClick(object sender, EventArgs e) {
     // Check whether the user has chosen to increase
     // or decrease the image size.
-    if ((ToolStripMenuItem)sender == increaseSizeMenuItem) {
+    if (sender == increaseSizeMenuItem) {
       imageForm.SetMaximumSize(new Size(imageForm.MaximumSize.Width + sizeStep,
                               imageForm.MaximumSize.Height + sizeStep));
     }
 
-    if ((ToolStripMenuItem)sender == decreaseSizeMenuItem) {
+    if (sender == decreaseSizeMenuItem) {
       imageForm.SetMaximumSize(new Size(imageForm.MaximumSize.Width - sizeStep,
                               imageForm.MaximumSize.Height - sizeStep));
     }
@@ -832,7 +820,7 @@ public partial class MainForm : Form {
   private void OnSplitButtonClick(object sender, EventArgs e) {
     // Open the DropDown window.
     ((ToolStripSplitButton)sender).ShowDropDown();
-  } // ToolStripSplitButton_Displaying
+  } // OnSplitButtonClick.
 
   private void OnAboutClick(object sender, EventArgs e) {
     DPFCore.DPFAboutForm dialog = new DPFCore.DPFAboutForm();
@@ -850,10 +838,9 @@ public partial class MainForm : Form {
     for (int s = 0; s < items.Count; s++) {
       fileListView.SelectedIndices.Add(s);
     }
-  // Redraw the list.
-  fileListView.Refresh();
-  }
-  // highlightAll.
+    // Redraw the list.
+    fileListView.Refresh();
+  } // OnSelectAllClick.
 
   // Event handler for the invert selection command.
   private void OnInvertSelectionClick(object sender, EventArgs e) {
@@ -879,14 +866,14 @@ public partial class MainForm : Form {
 
     // Redraw the list.
     fileListView.Refresh();
-  } // invertHighlight.
+  } // OnInvertSelectionClick.
 
   // Event handler for the Restore command.
   private void OnRestoreClick(object sender, EventArgs e) {
     WindowState = FormWindowState.Normal;
     // Give focus to the form so the first key is accepted.
     this.Focus();
-  } // RestoreCleckhandler.
+  } // OnRestoreClick.
 
   private void OnLicenseCheckTick(object sender, EventArgs e) {
     MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
@@ -953,7 +940,7 @@ public partial class MainForm : Form {
     trialCheckTimer.Stop();
   }
 
-  // Event handler for the Settings command.
+  // Event handler for the Register command.
   private void OnRegisterClick(object sender, EventArgs e) {
     RegistrationForm frm = new RegistrationForm();
     frm.SetUserName(userName);
@@ -1084,8 +1071,7 @@ public partial class MainForm : Form {
     // Showing the information is only possible when the
     // list is not empty and a current item exists.
     if (items.Count != 0 && currentItem != null) {
-      Color s = imageForm.CurrentBackColor;
-      InfoForm dialog = new InfoForm(imageForm.CurrentImage, userName, imageForm.CurrentFrame, currentItem.Text, registrationCode, imageForm.CurrentFramePath, s, imageForm.CurrentImageScale, imageForm.CurrentImageOffsetX, imageForm.CurrentImageOffsetY);
+      InfoForm dialog = new InfoForm(imageForm.CurrentImage, userName, imageForm.CurrentFrame, currentItem.Text, registrationCode, imageForm.CurrentFramePath, imageForm.CurrentBackColor, imageForm.CurrentImageScale, imageForm.CurrentImageOffsetX, imageForm.CurrentImageOffsetY);
       dialog.ShowDialog();
       dialog.Dispose();
     }
@@ -1114,9 +1100,7 @@ public partial class MainForm : Form {
       // A drop can mix files and folders. Folders are expanded to the files they contain.
       string[] dropped = (string[]) e.Data.GetData(DataFormats.FileDrop, false);
 
-      string value;
-      for (var i=0;i<dropped.Length;i+=1) {
-        value = dropped[i];
+      foreach (string value in dropped) {
         // If directory, add all items from this and all subdirs.
         if ((File.GetAttributes(value) & FileAttributes.Directory) == FileAttributes.Directory) {
           CollectFiles(found, value);

@@ -85,7 +85,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             this.isReady = true;
             this.portraitFramePath = "";
             this.landscapeFramePath = "";
-            this.Form_Load(this, EventArgs.Empty);
+            this.SetDefaults();
             constructed = true;
         }
         finally
@@ -223,50 +223,50 @@ public class DPFShowImageForm : System.Windows.Forms.Form
         {
             return null;
         }
-        Bitmap bitmap = new Bitmap(frame.Width, frame.Height);
+        Bitmap mask = new Bitmap(frame.Width, frame.Height);
         Rectangle rect = new Rectangle(0, 0, frame.Width, frame.Height);
-        BitmapData bitmapdata4 = frame.LockBits(rect, ImageLockMode.ReadWrite, frame.PixelFormat);
-        BitmapData bitmapdata3 = bitmap.LockBits(rect, ImageLockMode.ReadWrite, bitmap.PixelFormat);
-        IntPtr scan0 = bitmapdata4.Scan0;
-        IntPtr ptr2 = bitmapdata3.Scan0;
+        BitmapData frameData = frame.LockBits(rect, ImageLockMode.ReadWrite, frame.PixelFormat);
+        BitmapData maskData = mask.LockBits(rect, ImageLockMode.ReadWrite, mask.PixelFormat);
+        IntPtr frameBits = frameData.Scan0;
+        IntPtr maskBits = maskData.Scan0;
         // The buffer length assumes each row is exactly Width * 4 bytes. This holds for the 32-bit
         // formats allowed by the check above; any row padding would shift the copy.
-        int num2 = (frame.Width * frame.Height) * 4;
-        byte[] sourceArray = new byte[num2];
-        byte[] destinationArray = new byte[num2];
-        Marshal.Copy(scan0, sourceArray, 0, num2);
-        Marshal.Copy(ptr2, destinationArray, 0, num2);
-        if (0 < sourceArray.Length)
+        int byteCount = (frame.Width * frame.Height) * 4;
+        byte[] frameBytes = new byte[byteCount];
+        byte[] maskBytes = new byte[byteCount];
+        Marshal.Copy(frameBits, frameBytes, 0, byteCount);
+        Marshal.Copy(maskBits, maskBytes, 0, byteCount);
+        if (0 < frameBytes.Length)
         {
             // The index points at the third byte of each pixel, so index-2 through index+1 cover
             // one whole 4-byte pixel. The loop then advances one pixel at a time.
             int index = 2;
             do
             {
-                if (((sourceArray[index - 2] == 0xff) && (sourceArray[index - 1] == 0xff)) && ((sourceArray[index] == 0xff) && (sourceArray[index + 1] == 0x80)))
+                if (((frameBytes[index - 2] == 0xff) && (frameBytes[index - 1] == 0xff)) && ((frameBytes[index] == 0xff) && (frameBytes[index + 1] == 0x80)))
                 {
-                    destinationArray[index - 2] = 0xff;
-                    destinationArray[index - 1] = 0xff;
-                    destinationArray[index] = 0xff;
-                    destinationArray[index + 1] = 0xff;
+                    maskBytes[index - 2] = 0xff;
+                    maskBytes[index - 1] = 0xff;
+                    maskBytes[index] = 0xff;
+                    maskBytes[index + 1] = 0xff;
                 }
                 else
                 {
-                    destinationArray[index - 2] = 0;
-                    destinationArray[index - 1] = 0;
-                    destinationArray[index] = 0;
-                    destinationArray[index + 1] = 0xff;
+                    maskBytes[index - 2] = 0;
+                    maskBytes[index - 1] = 0;
+                    maskBytes[index] = 0;
+                    maskBytes[index + 1] = 0xff;
                 }
                 index += 4;
             }
-            while ((index - 2) < sourceArray.Length);
+            while ((index - 2) < frameBytes.Length);
         }
         // The frame bytes are written back unchanged. Only the copy into the mask alters data.
-        Marshal.Copy(sourceArray, 0, scan0, num2);
-        Marshal.Copy(destinationArray, 0, ptr2, num2);
-        frame.UnlockBits(bitmapdata4);
-        bitmap.UnlockBits(bitmapdata3);
-        return bitmap;
+        Marshal.Copy(frameBytes, 0, frameBits, byteCount);
+        Marshal.Copy(maskBytes, 0, maskBits, byteCount);
+        frame.UnlockBits(frameData);
+        mask.UnlockBits(maskData);
+        return mask;
     }
 
     /// <summary>
@@ -284,60 +284,53 @@ public class DPFShowImageForm : System.Windows.Forms.Form
                 MessageBox.Show("Application can not run correctly any longer due to graphic error.", "Unrecoverable graphic error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Application.Exit();
             }
-            byte[] buffer;
-            byte[] buffer2;
-            int num;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.DrawImage(frame, 0, 0, target.Width, target.Height);
-            Bitmap bitmap3 = this.CreateFrameMask(frame);
-            if (bitmap3 == null)
+            Bitmap mask = this.CreateFrameMask(frame);
+            if (mask == null)
             {
                 return target;
             }
             // Scaling the mask to the target size can blend white and black into grey at the
             // edges. Those grey pixels are not pure black, so they are cleared as well.
-            Bitmap bitmap = new Bitmap(bitmap3, target.Width, target.Height);
-            if (bitmap3 != null)
-            {
-                bitmap3.Dispose();
-            }
-            Rectangle rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-            BitmapData bitmapdata4 = bitmap.LockBits(rect, ImageLockMode.ReadWrite, bitmap.PixelFormat);
-            BitmapData bitmapdata3 = target.LockBits(rect, ImageLockMode.ReadWrite, target.PixelFormat);
-            IntPtr scan0 = bitmapdata4.Scan0;
-            IntPtr ptr2 = bitmapdata3.Scan0;
-            int num2 = (target.Width * target.Height) * 4;
-            Marshal.Copy(scan0, buffer = new byte[num2], 0, num2);
-            Marshal.Copy(ptr2, buffer2 = new byte[num2], 0, num2);
-            if (0 < buffer2.Length)
+            Bitmap scaledMask = new Bitmap(mask, target.Width, target.Height);
+            mask.Dispose();
+            Rectangle rect = new Rectangle(0, 0, scaledMask.Width, scaledMask.Height);
+            BitmapData maskData = scaledMask.LockBits(rect, ImageLockMode.ReadWrite, scaledMask.PixelFormat);
+            BitmapData targetData = target.LockBits(rect, ImageLockMode.ReadWrite, target.PixelFormat);
+            IntPtr maskBits = maskData.Scan0;
+            IntPtr targetBits = targetData.Scan0;
+            int byteCount = (target.Width * target.Height) * 4;
+            byte[] maskBytes = new byte[byteCount];
+            byte[] targetBytes = new byte[byteCount];
+            Marshal.Copy(maskBits, maskBytes, 0, byteCount);
+            Marshal.Copy(targetBits, targetBytes, 0, byteCount);
+            if (0 < targetBytes.Length)
             {
                 // The index points at each pixel's alpha byte. Setting it to 0 hides that pixel,
                 // and it then falls back to the window's transparency.
-                num = 3;
+                int index = 3;
                 do
                 {
-                    if ((((buffer[num - 3] != 0) || (buffer[num - 2] != 0)) || (buffer[num - 1] != 0)) || (buffer[num] != 0xff))
+                    if ((((maskBytes[index - 3] != 0) || (maskBytes[index - 2] != 0)) || (maskBytes[index - 1] != 0)) || (maskBytes[index] != 0xff))
                     {
-                        buffer2[num] = 0;
+                        targetBytes[index] = 0;
                     }
-                    num += 4;
+                    index += 4;
                 }
-                while ((num - 3) < buffer2.Length);
+                while ((index - 3) < targetBytes.Length);
             }
-            Marshal.Copy(buffer, 0, scan0, num2);
-            Marshal.Copy(buffer2, 0, ptr2, num2);
-            bitmap.UnlockBits(bitmapdata4);
-            target.UnlockBits(bitmapdata3);
-            if (bitmap != null)
-            {
-                bitmap.Dispose();
-            }
+            Marshal.Copy(maskBytes, 0, maskBits, byteCount);
+            Marshal.Copy(targetBytes, 0, targetBits, byteCount);
+            scaledMask.UnlockBits(maskData);
+            target.UnlockBits(targetData);
+            scaledMask.Dispose();
             return target;
         }
         return null;
     }
 
-    private void Form_Load(object sender, EventArgs e)
+    private void SetDefaults()
     {
         // The defaults are 0.05 opacity per 50 ms tick. That is 20 ticks, or 1 second, for a full
         // fade in each direction.
@@ -370,10 +363,9 @@ public class DPFShowImageForm : System.Windows.Forms.Form
     /// </summary>
     private void FadeInTimer_Tick(object sender, EventArgs e)
     {
-        int interval = this.fadeOutInterval;
-        if (this.fadeOutTimer.Interval != interval)
+        if (this.fadeOutTimer.Interval != this.fadeOutInterval)
         {
-            this.fadeOutTimer.Interval = interval;
+            this.fadeOutTimer.Interval = this.fadeOutInterval;
         }
         if (this.fadeOutStep != this.pendingFadeOutStep)
         {
@@ -403,10 +395,9 @@ public class DPFShowImageForm : System.Windows.Forms.Form
     /// </summary>
     private void FadeOutTimer_Tick(object sender, EventArgs e)
     {
-        int interval = this.fadeInInterval;
-        if (this.fadeInTimer.Interval != interval)
+        if (this.fadeInTimer.Interval != this.fadeInInterval)
         {
-            this.fadeInTimer.Interval = interval;
+            this.fadeInTimer.Interval = this.fadeInInterval;
         }
         if (this.fadeInStep != this.pendingFadeInStep)
         {
@@ -476,7 +467,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
     /// </summary>
     public long FadeOutSeconds()
     {
-        return Convert.ToInt64((double) (((double) this.fadeOutTimer.Interval) / (this.fadeOutStep * 1000.0)));
+        return Convert.ToInt64(this.fadeOutTimer.Interval / (this.fadeOutStep * 1000.0));
     }
 
     /// <summary>
@@ -545,8 +536,7 @@ public class DPFShowImageForm : System.Windows.Forms.Form
     {
         get
         {
-            double num = ((double) this.fadeInTimer.Interval) / (this.fadeInStep * 1000.0);
-            return (((double) this.fadeOutTimer.Interval) / (this.fadeOutStep * 1000.0)) + num;
+            return (this.fadeInTimer.Interval / (this.fadeInStep * 1000.0)) + (this.fadeOutTimer.Interval / (this.fadeOutStep * 1000.0));
         }
     }
 
@@ -1026,49 +1016,36 @@ public class DPFShowImageForm : System.Windows.Forms.Form
             Graphics graphics = Graphics.FromImage(canvas);
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.InterpolationMode = this.interpolationMode;
-            Rectangle clipRect = base.ClientRectangle;
             // The background fills the whole canvas first, so margins around a framed image take
             // FrameBackColor.
-            graphics.FillRectangle(this.backgroundBrush, clipRect);
+            graphics.FillRectangle(this.backgroundBrush, base.ClientRectangle);
             if (base.ClientSize.Width >= base.ClientSize.Height)
             {
                 if (this.landscapeFrame != null)
                 {
                     // With a frame, the image goes into the scaled and offset rectangle first. The
                     // frame and mask are then applied over it.
-                    Rectangle destRect = ImageLayout.GetScaledRectangle(base.ClientRectangle, this.landscapeImageScale, this.landscapeImageOffsetX, this.landscapeImageOffsetY);
-                    graphics.DrawImage(this.image, destRect);
-                    Rectangle rectangle4 = base.ClientRectangle;
-                    graphics.DrawImage(this.ApplyFrameMask(canvas, graphics, this.landscapeFrame), rectangle4);
+                    graphics.DrawImage(this.image, ImageLayout.GetScaledRectangle(base.ClientRectangle, this.landscapeImageScale, this.landscapeImageOffsetX, this.landscapeImageOffsetY));
+                    graphics.DrawImage(this.ApplyFrameMask(canvas, graphics, this.landscapeFrame), base.ClientRectangle);
                 }
                 else
                 {
-                    Rectangle rectangle5 = ImageLayout.GetImageRectangle();
-                    graphics.DrawImage(this.image, rectangle5);
+                    graphics.DrawImage(this.image, ImageLayout.GetImageRectangle());
                 }
             }
             else if (this.portraitFrame != null)
             {
-                Rectangle rectangle6 = ImageLayout.GetScaledRectangle(base.ClientRectangle, this.portraitImageScale, this.portraitImageOffsetX, this.portraitImageOffsetY);
-                graphics.DrawImage(this.image, rectangle6);
-                Rectangle rectangle7 = base.ClientRectangle;
-                graphics.DrawImage(this.ApplyFrameMask(canvas, graphics, this.portraitFrame), rectangle7);
+                graphics.DrawImage(this.image, ImageLayout.GetScaledRectangle(base.ClientRectangle, this.portraitImageScale, this.portraitImageOffsetX, this.portraitImageOffsetY));
+                graphics.DrawImage(this.ApplyFrameMask(canvas, graphics, this.portraitFrame), base.ClientRectangle);
             }
             else
             {
-                Rectangle rectangle8 = ImageLayout.GetImageRectangle();
-                graphics.DrawImage(this.image, rectangle8);
+                graphics.DrawImage(this.image, ImageLayout.GetImageRectangle());
             }
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             e.Graphics.DrawImageUnscaled(canvas, 0, 0);
-            if (graphics != null)
-            {
-                graphics.Dispose();
-            }
-            if (null != canvas)
-            {
-                canvas.Dispose();
-            }
+            graphics.Dispose();
+            canvas.Dispose();
         }
     }
 }

@@ -1,6 +1,6 @@
 /// <summary>
 /// The corner of the screen where DPFShowImageForm places itself. BottomRight is first, so the
-/// default value is the corner that Form_Load sets.
+/// default value is the corner that SetDefaults sets.
 /// </summary>
 public enum ScreenCorner
 {

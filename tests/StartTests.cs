@@ -13,7 +13,7 @@ public class StartTests {
       Assert.True(window.Visible);
       DPFShowImageForm popup = UI.Popup(window);
       Assert.True(popup.Visible);
-      // Form_Load has set the fade step.
+      // SetDefaults has set the fade step.
       Assert.Equal(0.05, popup.FadeInStep);
       Assert.False(popup.HasImage);
       Assert.Equal("Showing nothing", UI.Get<ToolStripStatusLabel>(window, "currentFileLabel").Text);

@@ -25,12 +25,11 @@ namespace DPFCore
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
-        private void Dispose()
+        private void ReleaseResources()
         {
-            System.ComponentModel.Container _components = components;
-            if (_components != null)
+            if (components != null)
             {
-                ((System.IDisposable)(_components)).Dispose();
+                components.Dispose();
             }
         }
 
@@ -40,7 +39,7 @@ namespace DPFCore
             {
                 try
                 {
-                    Dispose();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -7,7 +7,7 @@ using Microsoft.Win32;
 namespace DPFCore
 {
     /// <summary>
-    /// DPFAboutForm presents product informaion.
+    /// DPFAboutForm presents product information.
     /// </summary>
     public partial class DPFAboutForm : Form
     {
